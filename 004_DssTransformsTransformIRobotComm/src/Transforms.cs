@@ -257,7 +257,7 @@ namespace Dss.Transforms.TransformIRobotComm
             transformTo.Temperature = power.Temperature;
             transformTo.Charge = power.Charge;
             transformTo.Capacity = power.Capacity;
-            transformTo.State = power.State;
+            transformTo.State = (IRobotComm.ChargingState)power.State;
             return transformTo;
         }
         
@@ -274,7 +274,7 @@ namespace Dss.Transforms.TransformIRobotComm
             transformTo.Temperature = power.Temperature;
             transformTo.Charge = power.Charge;
             transformTo.Capacity = power.Capacity;
-            transformTo.State = power.State;
+            transformTo.State = (IRobotComm.Proxy.ChargingState)power.State;
             return transformTo;
         }
         
@@ -298,8 +298,8 @@ namespace Dss.Transforms.TransformIRobotComm
         {
             global::IRobotComm.ObstackleAheadType transformTo = new global::IRobotComm.ObstackleAheadType();
             global::IRobotComm.Proxy.ObstackleAheadType obstacle = ((global::IRobotComm.Proxy.ObstackleAheadType)(transformFrom));
-            transformTo.Bumper = obstacle.Bumper;
-            transformTo.Cliff = obstacle.Cliff;
+            transformTo.Bumper = (IRobotComm.BumpFlags)obstacle.Bumper;
+            transformTo.Cliff = (IRobotComm.DropFlags)obstacle.Cliff;
             return transformTo;
         }
         
@@ -307,8 +307,8 @@ namespace Dss.Transforms.TransformIRobotComm
         {
             global::IRobotComm.Proxy.ObstackleAheadType transformTo = new global::IRobotComm.Proxy.ObstackleAheadType();
             global::IRobotComm.ObstackleAheadType obstacle = ((global::IRobotComm.ObstackleAheadType)(transformFrom));
-            transformTo.Bumper = obstacle.Bumper;
-            transformTo.Cliff = obstacle.Cliff;
+            transformTo.Bumper = (IRobotComm.Proxy.BumpFlags)obstacle.Bumper;
+            transformTo.Cliff = (IRobotComm.Proxy.DropFlags)obstacle.Cliff;
             return transformTo;
         }
         

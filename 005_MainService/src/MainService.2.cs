@@ -1,23 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core;
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.Core.DsspHttp;
 using Microsoft.Dss.ServiceModel.Dssp;
 using W3C.Soap;
-using W3C.Xml.Schema;
 
 using MainService.Proxy;
 
 using WebCam.Proxy;
 using ClipperLib.Proxy;
-using Localization = Localization.Proxy;
-using Drive = Drive.Proxy;
 using IRComm = IRobotComm.Proxy;
 
 namespace MainService
 {
+    using Localization = Localization.Proxy;
+    using Drive = Drive.Proxy;
+
     [Contract]
     public sealed class Contract
     {

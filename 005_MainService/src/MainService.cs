@@ -516,7 +516,7 @@ namespace MainService
 
         public IEnumerator<ITask> MapUpdateNotifyHandler(Localization.Proxy.RobotPositionMainNotifier update)
         {
-            MapUpdateType map = new MapUpdateType(update.Body.update.Type, update.Body.update.Position, update.Body.update.Obstackles, update.Body.update.Walls, update.Body.update.Path);
+            MapUpdateType map = new MapUpdateType((MapUpdateType.UpdateType)update.Body.update.Type, update.Body.update.Position, update.Body.update.Obstackles, update.Body.update.Walls, update.Body.update.Path);
             this.MapUpdate(map);
             yield break;
         }

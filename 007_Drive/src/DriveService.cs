@@ -10,11 +10,8 @@ using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Microsoft.Dss.Core.DsspHttpUtilities;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 
 using System.ComponentModel;
 

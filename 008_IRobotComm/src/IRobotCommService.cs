@@ -10,7 +10,6 @@ using Microsoft.Robotics.PhysicalModel;
 using Microsoft.Robotics.Services.Drive.Proxy;
 using Microsoft.Robotics.Simulation;
 using Microsoft.Robotics.Simulation.Engine;
-using Microsoft.Robotics.Simulation.Physics;
 using Microsoft.Xna.Framework;
 using System;
 using System.Collections;

@@ -252,7 +252,7 @@ namespace Dss.Transforms.TransformMainService
             global::MainService.MapUpdateType MapUpdateTypeOut = new global::MainService.MapUpdateType();
             global::MainService.Proxy.MapUpdateType MapUpdateTypeIn = ((global::MainService.Proxy.MapUpdateType)(transformFrom));
             // Type is assigned as is, with no translation between the two sides.
-            MapUpdateTypeOut.Type = MapUpdateTypeIn.Type;
+            MapUpdateTypeOut.Type = (global::MainService.MapUpdateType.UpdateType)MapUpdateTypeIn.Type;
             if ((MapUpdateTypeIn.Position != null))
             {
                 global::Localization.Proxy.RobotPositionType Positionoutvalue = new global::Localization.Proxy.RobotPositionType();
@@ -356,7 +356,7 @@ namespace Dss.Transforms.TransformMainService
             // Type is assigned directly rather than deep-copied, as a value. The reference fields
             // below are only written when the input field is non-null, so a null input leaves the
             // proxy default in place.
-            MapUpdateTypeOut.Type = MapUpdateTypeIn.Type;
+            MapUpdateTypeOut.Type = (global::MainService.Proxy.MapUpdateType.UpdateType)MapUpdateTypeIn.Type;
             if ((MapUpdateTypeIn.Position != null))
             {
                 global::Localization.Proxy.RobotPositionType Positionoutvalue0 = new global::Localization.Proxy.RobotPositionType();

@@ -109,7 +109,7 @@ namespace Dss.Transforms.TransformDrive
             // The cast throws InvalidCastException if the framework passes any other type. A null
             // argument fails at the first member read below.
             var _fromDrive_Proxy_DriveState = (Drive.Proxy.DriveState)transformFrom;
-            retDriveState.State = _fromDrive_Proxy_DriveState.State;
+            retDriveState.State = (Drive.ModeType)_fromDrive_Proxy_DriveState.State;
             retDriveState.Power = _fromDrive_Proxy_DriveState.Power;
             retDriveState.Turn = _fromDrive_Proxy_DriveState.Turn;
             retDriveState.Straight = _fromDrive_Proxy_DriveState.Straight;
@@ -141,7 +141,7 @@ namespace Dss.Transforms.TransformDrive
             Drive.Proxy.DriveState retDrive_Proxy_DriveState = new Drive.Proxy.DriveState();
             
             var _fromDriveState = (Drive.DriveState)transformFrom;
-            retDrive_Proxy_DriveState.State = _fromDriveState.State;
+            retDrive_Proxy_DriveState.State = (Drive.Proxy.ModeType)_fromDriveState.State;
             retDrive_Proxy_DriveState.Power = _fromDriveState.Power;
             retDrive_Proxy_DriveState.Turn = _fromDriveState.Turn;
             retDrive_Proxy_DriveState.Straight = _fromDriveState.Straight;

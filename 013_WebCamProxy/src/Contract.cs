@@ -109,7 +109,7 @@ namespace WebCam.Proxy
             // The order of the metadata entries matches the two port fields; the second is tagged
             // with the standard webcam contract so one port answers both contracts.
             Initialize(
-                new DssOperationsPortMetadata(WebCamServiceOperations, WebCam.Proxy.Contract.Identifier, "WebCamServiceOperations", "	"),
+                new DssOperationsPortMetadata(WebCamServiceOperations, Contract.Identifier, "WebCamServiceOperations", "	"),
                 new DssOperationsPortMetadata(WebCamOperations, Microsoft.Robotics.Services.WebCam.Proxy.Contract.Identifier, "WebCamOperations", null)
                 );
         }

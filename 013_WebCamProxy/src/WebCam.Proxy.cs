@@ -6,7 +6,6 @@ namespace WebCam.Proxy {
     using Microsoft.Dss.Core;
     using Microsoft.Dss.Core.Attributes;
     using Microsoft.Dss.Core.DsspHttp;
-    using Microsoft.Dss.Core.Utilities;
     using Microsoft.Dss.ServiceModel.Dssp;
     using Microsoft.Dss.Services.Serializer;
     using System.IO;

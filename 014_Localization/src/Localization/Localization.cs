@@ -9,7 +9,7 @@ using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Microsoft.Ccr.Core;
 using System.Text.RegularExpressions;
 using Drive.Proxy;
-using iRobotComm.Proxy;
+using IRobotComm.Proxy;
 
 namespace Localization
 {
@@ -22,6 +22,28 @@ namespace Localization
     [ServicePort]
     public class LocalizationOperations : PortSet<DsspDefaultLookup, DsspDefaultDrop, Get, RobotPositionNotifier, RobotPositionMainNotifier, TransitionAheadNotifier, GotoPosition, GotoName, StopPathfinding, SetPosition, Subscribe>
     {
+    }
+
+    public class Get : Get<GetRequestType, PortSet<LocalizationState, Fault>>
+    {
+        public Get()
+        {
+        }
+        public Get(GetRequestType body)
+            : base(body)
+        {
+        }
+    }
+
+    public class Subscribe : Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, Fault>>
+    {
+        public Subscribe()
+        {
+        }
+        public Subscribe(SubscribeRequestType body)
+            : base(body)
+        {
+        }
     }
 
     [DataContract]

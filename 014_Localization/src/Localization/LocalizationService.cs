@@ -24,6 +24,7 @@ namespace Localization
 	[Description("Localization service (no description provided)")]
 	class LocalizationService : DsspServiceBase
 	{
+		[ServiceState]
 		[InitialStatePartner(Optional = true, ServiceUri = "/mountpoint/store/Localization.State.xml")]
 		private LocalizationState _state = new LocalizationState();
 
@@ -97,7 +98,7 @@ namespace Localization
 					SendNotification<RobotPositionNotifier>(_submgrPort, new RobotPositionNotifier(p));
 				}
 				mainservice.MapUpdateType m = new mainservice.MapUpdateType();
-				m.Type = mainservice.MapUpdateType.UpdateType.PathRobot;
+				m.Type = mainservice.MapUpdateType.UpdateType.Replace;
 				m.Position = new agent2009.RobotPositionType();
 				m.Position.Orientation = p.Orientation;
 				m.Position.X = p.X;
@@ -152,9 +153,9 @@ namespace Localization
 				double bump = 0.17;
 				Drive.Proxy.Obstackle o = new Drive.Proxy.Obstackle();
 				// Left and right together count as straight ahead, the same as an unknown bump.
-				if ((a.Body.Bumper & irobot.BumpFlags.Left) != 0)
+				if ((a.Body.Bumper & irobot.BumpFlags.LeftBumper) != 0)
 				{
-					if ((a.Body.Bumper & irobot.BumpFlags.Right) != 0)
+					if ((a.Body.Bumper & irobot.BumpFlags.RightBumper) != 0)
 					{
 						o = _state.AddTempObstackle(0, bump);
 					}
@@ -163,11 +164,11 @@ namespace Localization
 						o = _state.AddTempObstackle(50, bump);
 					}
 				}
-				else if ((a.Body.Bumper & irobot.BumpFlags.Right) != 0)
+				else if ((a.Body.Bumper & irobot.BumpFlags.RightBumper) != 0)
 				{
 					o = _state.AddTempObstackle(310, bump);
 				}
-				else if (a.Body.Bumper == irobot.BumpFlags.Unknown)
+				else if (a.Body.Bumper == irobot.BumpFlags.VirtualWall)
 				{
 					o = _state.AddTempObstackle(0, bump);
 				}
