@@ -58,22 +58,26 @@ namespace IRobotComm
                 double distX = e.Position.X - _position.X;
                 // The simulation's ground plane is X/Z, so world Z is stored in the 2D vector's Y.
                 double distY = e.Position.Z - _position.Y;
-                // This adds the old heading to the new rotation rather than taking their
-                // difference. For example, old 350 and new 20 give 370 % 360 = 10. A negative
-                // rotation can give a negative result, because % keeps the sign.
-                double deltaDirection = (_directionDegrees + e.Rotation.Y) % 360;
-                // Both values are truncated toward zero, so any move shorter than one unit reports
-                // a distance of 0.
-                MovementNotifier movement_notifier = new MovementNotifier((int)Math.Sqrt(distX * distX + distY * distY), (int)deltaDirection);
-                _position.X = e.Position.X;
-                _position.Y = e.Position.Z;
-                _directionDegrees = e.Rotation.Y;
-                // Normalises a heading such as -30 to 330. Values below -360 or at 360 and above
-                // are not wrapped.
-                if (_directionDegrees < 0)
+                // The heading change is the new rotation less the old heading, the short way round.
+                // For example, old 350 and new 20 give 30.
+                double deltaDirection = ((e.Rotation.Y - _directionDegrees) % 360 + 540) % 360 - 180;
+                // A move against the heading (forward is -sin, -cos) is reported as negative.
+                double distance = Math.Sqrt(distX * distX + distY * distY);
+                double rad = _directionDegrees * Math.PI / 180;
+                if (distX * -Math.Sin(rad) + distY * -Math.Cos(rad) < 0)
                 {
-                    _directionDegrees = 360 + _directionDegrees;
+                    distance = -distance;
                 }
+                // Whole millimetres and whole degrees, as the robot's own odometry reports them. Only
+                // what is reported moves the baseline, so the rest counts in the next report.
+                int mm = (int)(distance * 1000);
+                MovementNotifier movement_notifier = new MovementNotifier(mm, (int)deltaDirection);
+                if (mm != 0)
+                {
+                    _position.X += (float)(distX * mm / 1000 / distance);
+                    _position.Y += (float)(distY * mm / 1000 / distance);
+                }
+                _directionDegrees = (_directionDegrees + (int)deltaDirection + 360) % 360;
                 _name = e.State.Name;
                 return movement_notifier;
 

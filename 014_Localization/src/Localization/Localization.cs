@@ -388,7 +388,7 @@ namespace Localization
 
                 _housemap.AddRoom(r);
                 // Every room with a HomeBase overrides the start position, so the last one in the
-                // list wins. The HomeBase object itself is stored, not a copy.
+                // list wins. The robot's position is a copy, so driving does not move the HomeBase.
                 if (r.HomeBase != null)
                 {
                     if (hashomebase)
@@ -400,7 +400,7 @@ namespace Localization
                         Console.WriteLine("Room info, reason: HomeBase set;");
                     }
                     hashomebase = true;
-                    _position.Position = r.HomeBase;
+                    _position.Position = (RobotPositionType)r.HomeBase.Clone();
                     _initposition = r.HomeBase;
                 }
 
@@ -527,7 +527,8 @@ namespace Localization
             _totaldist += distance;
 
 
-            _position.UpdatePosition(distance, angle, _movementErrorRatio);
+            // The robot reports millimetres; the map is in metres.
+            _position.UpdatePosition(distance / 1000, angle, _movementErrorRatio);
         }
 
         /// <summary>

@@ -255,10 +255,10 @@ namespace Localization
 		[ServiceHandler(ServiceHandlerBehavior.Exclusive)]
 		public IEnumerator<ITask> SetPositionHandler(SetPosition p)
 		{
-			// A null position resets the robot to its initial position; otherwise only the stored
-			// position is replaced.
+			// A null position resets the robot to a copy of its initial position; otherwise only the
+			// stored position is replaced.
 			if (p.Body.Position == null)
-				_state._position = new RobotCurrentPosition(_state._initposition);
+				_state._position = new RobotCurrentPosition((RobotPositionType)_state._initposition.Clone());
 			else
 				_state._position.Position = p.Body.Position;
 			yield break;
