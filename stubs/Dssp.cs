@@ -46,7 +46,15 @@ namespace Microsoft.Dss.ServiceModel.Dssp
         public TBody Body { get; set; }
         public TResponse ResponsePort { get; set; }
 
-        public DsspOperation() : this(default(TBody), new TResponse()) { }
+        /// <summary>An operation made without a body gets a default one, where its type has a constructor.</summary>
+        public DsspOperation() : this(DefaultBody(), new TResponse()) { }
+
+        static TBody DefaultBody()
+        {
+            Type t = typeof(TBody);
+            return t.IsAbstract || t.IsInterface || (t.IsClass && t.GetConstructor(Type.EmptyTypes) == null) ? default(TBody) : Activator.CreateInstance<TBody>();
+        }
+
         public DsspOperation(TBody body) : this(body, new TResponse()) { }
         public DsspOperation(TBody body, TResponse responsePort)
         {

@@ -789,9 +789,9 @@ namespace Localization
             {
                 if (from.HasRoomID(id))
                 {
+                    sofar.End = from;
                     if (topos != null)
                     {
-                        sofar.End = from;
                         sofar.AddDist = topos.Distance(sofar.End._pos);
                     }
                     return sofar;
@@ -844,6 +844,8 @@ namespace Localization
             {
                 if (startroom == id)
                 {
+                    // No doorway to pass, but the route still ends at the goal.
+                    ret.Goal = topos;
                     return ret;
                 }
             }

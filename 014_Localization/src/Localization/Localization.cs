@@ -467,6 +467,7 @@ namespace Localization
 
 
         public DriveOperations _driveport;
+        public LocalizationOperations _mainport;
 
         private double _totaldeg;
         private double _totalturn;
@@ -587,6 +588,8 @@ namespace Localization
                     else
                     {
                         t = tl[count];
+                        // Subscribers hear of each doorway as the leg to it starts.
+                        _mainport.Post(new TransitionAheadNotifier(new TransitionAheadType(t._pos)));
                         // Obstacles and walls are limited to the two rooms joined by this
                         // transition.
                         rl = new List<RoomID>
@@ -698,6 +701,8 @@ namespace Localization
                     else
                     {
                         t = tl[count];
+                        // Subscribers hear of each doorway as the leg to it starts.
+                        _mainport.Post(new TransitionAheadNotifier(new TransitionAheadType(t._pos)));
                         rl = new List<RoomID>
 						     {
 							     t.Room1,

@@ -75,6 +75,7 @@ namespace Localization
 			// The state is set up with the drive port before the robot subscription below, so its
 			// reports reach a prepared state.
 			_state.Init(_drivePort);
+			_state._mainport = _mainPort;
 			_iRobotCommServicePort.Subscribe(_iRobotCommServiceNotify);
 		}
 
@@ -188,6 +189,12 @@ namespace Localization
 					catch { }
 				}
 			}
+		}
+
+		[ServiceHandler(ServiceHandlerBehavior.Concurrent)]
+		public void TransitionAheadHandler(TransitionAheadNotifier t)
+		{
+			SendNotification<TransitionAheadNotifier>(_submgrPort, t);
 		}
 
 		[ServiceHandler(ServiceHandlerBehavior.Exclusive)]

@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using Microsoft.Ccr.Core;
+using Microsoft.Dss.Hosting;
+using Microsoft.Dss.ServiceModel.DsspServiceBase;
+using Xunit;
+
+namespace Robotics.Tests
+{
+    /// <summary>The program's services in this process, for what the console does not show.</summary>
+    public sealed class HostedProgram
+    {
+        public DssHost Host { get; }
+
+        public HostedProgram()
+        {
+            Host = new DssHost(RobotProcess.RepoRoot, typeof(Drive.Contract).Assembly);
+            Host.RunManifest(Path.Combine(RobotProcess.RepoRoot, "manifest.xml"));
+        }
+
+        public T Field<T>(string contract, string name)
+        {
+            DsspServiceBase service = Host.Find(contract);
+            return (T)service.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service);
+        }
+
+        public static T Reply<T>(Port<T> port, int seconds)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < until)
+            {
+                if (port.Test(out T item)) return item;
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("No " + typeof(T).Name);
+        }
+    }
+
+    /// <summary>Jobs 4 and 14 as Localization answers them.</summary>
+    public class LocalizationServiceTests : IClassFixture<HostedProgram>
+    {
+        readonly HostedProgram _program;
+
+        public LocalizationServiceTests(HostedProgram program)
+        {
+            _program = program;
+        }
+
+        Localization.LocalizationState State
+        {
+            get { return _program.Field<Localization.LocalizationState>(Localization.Contract.Identifier, "_state"); }
+        }
+
+        [Fact]
+        public void Goto_a_place_is_answered_with_success_once_the_robot_is_there()
+        {
+            Localization.LocalizationOperations port = (Localization.LocalizationOperations)_program.Host.Find(Localization.Contract.Identifier).MainPort;
+            Localization.GotoName go = new Localization.GotoName("sofa");
+            port.Post(go);
+            Assert.True(HostedProgram.Reply((Port<Localization.CommandResponseType>)go.ResponsePort, 60).Success);
+            Assert.InRange(State.RobotPosition.Distance(new Localization.Position(1.5, 3)), 0, 0.17);
+        }
+
+        [Fact]
+        public void A_bump_backs_the_robot_up_and_records_an_obstacle_ahead_left()
+        {
+            Localization.RobotPositionType before = (Localization.RobotPositionType)State.RobotPosition.Clone();
+            IRobotComm.Proxy.IRobotCommOperations notify = _program.Field<IRobotComm.Proxy.IRobotCommOperations>(Localization.Contract.Identifier, "_iRobotCommServiceNotify");
+            notify.Post(new IRobotComm.Proxy.ObstackleAheadNotifier(new IRobotComm.Proxy.ObstackleAheadType(IRobotComm.Proxy.BumpFlags.LeftBumper, IRobotComm.Proxy.DropFlags.None)));
+            Thread.Sleep(2000);
+
+            Localization.RobotPositionType after = State.RobotPosition;
+            Assert.InRange(after.Distance(before), 0.1, 0.2);
+            Drive.Proxy.Obstackle o = Assert.Single(State._tempobst);
+            double angle = (after.Orientation + 50) * Math.PI / 180;
+            Assert.Equal(after.X - Math.Sin(angle) * 0.17, o.X, 1);
+            Assert.Equal(after.Y - Math.Cos(angle) * 0.17, o.Y, 1);
+
+            MainService.MainServiceState main = _program.Field<MainService.MainServiceState>(MainService.Contract.Identifier, "_state");
+            Localization.Proxy.Obstackle shown = Assert.Single(main.TempMap.Obstackles);
+            Assert.Equal(o.X, shown.X, 6);
+        }
+    }
+}
