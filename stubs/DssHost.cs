@@ -18,7 +18,7 @@ using W3C.Soap;
 
 namespace Microsoft.Dss.Hosting
 {
-    public class DssHost
+    public partial class DssHost
     {
         const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 

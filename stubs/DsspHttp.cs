@@ -46,7 +46,7 @@ namespace Microsoft.Dss.Core.DsspHttp
     {
         public HttpStatusCode StatusCode { get; set; }
         public object Body { get; set; }
-        public string MediaType { get; set; }
+        public string Transform { get; set; }
 
         public HttpResponseType() { }
         public HttpResponseType(object body) : this(HttpStatusCode.OK, body) { }
@@ -55,7 +55,7 @@ namespace Microsoft.Dss.Core.DsspHttp
         {
             StatusCode = status;
             Body = body;
-            MediaType = transform;
+            Transform = transform;
         }
     }
 

@@ -42,6 +42,12 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
             get { return (PortSet)FieldWith<ServicePortAttribute>()?.GetValue(this); }
         }
 
+        /// <summary>The path of the [ServicePort] field, where the host serves this service over HTTP.</summary>
+        public string ServicePath
+        {
+            get { return FieldWith<ServicePortAttribute>()?.GetCustomAttribute<ServicePortAttribute>().Path; }
+        }
+
         FieldInfo FieldWith<T>() where T : Attribute
         {
             for (Type t = GetType(); t != null; t = t.BaseType)

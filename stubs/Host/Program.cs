@@ -22,6 +22,7 @@ static class Program
             return 1;
         }
         DssHost host = new DssHost(Path.GetDirectoryName(Path.GetFullPath(manifest)), typeof(Drive.Contract).Assembly);
+        host.StartHttp(port);
         host.RunManifest(manifest);
         Thread.Sleep(Timeout.Infinite);
         return 0;
