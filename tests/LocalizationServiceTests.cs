@@ -64,6 +64,23 @@ namespace Robotics.Tests
         }
 
         [Fact]
+        public void Partner_calls_cross_through_the_transforms_both_ways()
+        {
+            Localization.Proxy.LocalizationOperations partner = _program.Field<Localization.Proxy.LocalizationOperations>(MainService.Contract.Identifier, "_localizationPort");
+            Localization.Proxy.LocalizationState state = HostedProgram.Reply((Port<Localization.Proxy.LocalizationState>)partner.Get(), 10);
+            Assert.Equal(new[] { "livingroom", "hall", "kitchen" }, state.Rooms.ConvertAll(r => r.Name));
+            Assert.Equal(6, state.Rooms[0].Shape[3].x);
+
+            Localization.Proxy.RobotPositionType moved = new Localization.Proxy.RobotPositionType();
+            moved.X = 3;
+            moved.Y = 1;
+            partner.SetPosition(new Localization.Proxy.SetPositionType(moved));
+            Thread.Sleep(500);
+            Assert.Equal(3, State.RobotPosition.X, 1);
+            Assert.Equal(1, State.RobotPosition.Y, 1);
+        }
+
+        [Fact]
         public void A_bump_backs_the_robot_up_and_records_an_obstacle_ahead_left()
         {
             Localization.RobotPositionType before = (Localization.RobotPositionType)State.RobotPosition.Clone();

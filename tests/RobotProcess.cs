@@ -15,6 +15,7 @@ namespace Robotics.Tests
         readonly Process _process;
         readonly StringBuilder _output = new StringBuilder();
         int _read;
+        static int _nextPort = 50300;
 
         public static string RepoRoot
         {
@@ -39,7 +40,7 @@ namespace Robotics.Tests
             info.ArgumentList.Add(host);
             info.ArgumentList.Add(manifest ?? Path.Combine(RepoRoot, "manifest.xml"));
             info.ArgumentList.Add("--port");
-            info.ArgumentList.Add((port == 0 ? 50000 : port).ToString());
+            info.ArgumentList.Add((port == 0 ? Interlocked.Increment(ref _nextPort) : port).ToString());
             _process = Process.Start(info);
             _process.OutputDataReceived += (s, e) => { lock (_output) _output.AppendLine(e.Data); };
             _process.ErrorDataReceived += (s, e) => { lock (_output) _output.AppendLine(e.Data); };
