@@ -61,8 +61,6 @@ namespace Microsoft.Ccr.Core
         readonly Queue<T> _items = new Queue<T>();
         readonly List<Receiver<T>> _receivers = new List<Receiver<T>>();
 
-        public int ItemCount { get { lock (_items) return _items.Count; } }
-
         public virtual void Post(T item)
         {
             Receiver<T> taker;

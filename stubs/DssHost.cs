@@ -112,7 +112,7 @@ namespace Microsoft.Dss.Hosting
             }
             catch (Exception e)
             {
-                Console.WriteLine("*** Error: service " + type.Name + " failed to start: " + e);
+                Console.WriteLine("*** Error: service " + type.Name + " failed to start: " + e.Message);
             }
             return service;
         }

@@ -26,10 +26,6 @@ namespace W3C.Soap
     }
 }
 
-namespace W3C.Xml.Schema
-{
-}
-
 namespace Microsoft.Dss.ServiceModel.Dssp
 {
     using W3C.Soap;

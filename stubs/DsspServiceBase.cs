@@ -151,11 +151,6 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
             LogError(message + (fault == null ? "" : ": " + fault.Reason));
         }
 
-        protected void LogInfo(string message)
-        {
-            Console.WriteLine(message);
-        }
-
         public static string GetTypeFilterDescription(Type type)
         {
             return type.FullName;

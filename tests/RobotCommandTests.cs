@@ -44,7 +44,7 @@ namespace Robotics.Tests
             Assert.True(c.Execute(RobotCommand.CommandType.DriveLeft, RobotCommand.Author.Server));
             Assert.True(timer.Test(out bool armed) && !armed);
             Assert.False(c.Execute(RobotCommand.CommandType.DriveRight, RobotCommand.Author.None));
-            Assert.Equal(0, timer.ItemCount);
+            Assert.False(timer.Test(out _));
         }
     }
 }

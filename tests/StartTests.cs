@@ -14,11 +14,26 @@ namespace Robotics.Tests
             {
                 robot.WaitFor("Room info, reason: HomeBase set;");
                 robot.WaitFor("Robot in the smart House Console");
+                Assert.Equal((2.0, 2.0, 270), robot.Position());
+            }
+        }
+
+        [Fact]
+        public void Console_answers_help_unknown_commands_and_bad_numbers()
+        {
+            using (RobotProcess robot = new RobotProcess())
+            {
+                robot.WaitFor("Robot in the smart House Console");
                 robot.Send("help");
                 robot.WaitFor(@"\*\*\* Help for Robot in the smart House Console");
-                Assert.Equal((2.0, 2.0, 270), robot.Position());
+                robot.Send("?");
+                robot.WaitFor(@"\*\*\* Help for Robot in the smart House Console");
                 robot.Send("nonsense");
                 robot.WaitFor("Unknown command: nonsense");
+                robot.Send("goto");
+                robot.WaitFor("Go where\\?");
+                robot.Send("goto abc 2");
+                robot.WaitFor("Could not parse the command: goto abc 2");
             }
         }
 

@@ -154,6 +154,10 @@ namespace Drive
             set { _initState = value; }
         }
        
+        /// <summary>
+        /// Replaced by the request body on each Pathfind, so obstacles and walls added before that
+        /// are not kept.
+        /// </summary>
         [DataMember()]
         public DriveState.PathfindingState Pathfind = new PathfindingState() ;
 
@@ -170,7 +174,8 @@ namespace Drive
         }
 
         /// <summary>
-        /// Port where Responses will be posted
+        /// Port where Responses will be posted: the reply port of the command currently running; a
+        /// newer command faults it, Finished answers it with success, and Stop answers it with a fault.
         /// </summary>
         public PortSet<DefaultInsertResponseType, W3C.Soap.Fault> RequestResponsePort
         {
