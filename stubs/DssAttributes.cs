@@ -105,13 +105,8 @@ namespace Microsoft.Dss.Core
 
     public class DssOperationsPortMetadata
     {
-        public Microsoft.Ccr.Core.IPort Port { get; }
-        public string Contract { get; }
-
         public DssOperationsPortMetadata(Microsoft.Ccr.Core.IPort port, string contract, string name, string prefix)
         {
-            Port = port;
-            Contract = contract;
         }
     }
 

@@ -154,7 +154,7 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
     }
 
     [DataContract] public class QueryFrameRequest { }
-    [DataContract] public class QueryFrameResponse { [DataMember] public byte[] Frame { get; set; } }
+    [DataContract] public class QueryFrameResponse { }
 
     [DataContract]
     public class UpdateFrameRequest
