@@ -56,7 +56,7 @@ namespace Microsoft.Ccr.Core
         }
     }
 
-    public class Port<T> : IPort, ITask
+    public class Port<T> : IPort
     {
         readonly Queue<T> _items = new Queue<T>();
         readonly List<Receiver<T>> _receivers = new List<Receiver<T>>();
@@ -111,12 +111,6 @@ namespace Microsoft.Ccr.Core
         internal void Unregister(Receiver<T> receiver)
         {
             lock (_items) _receivers.Remove(receiver);
-        }
-
-        /// <summary>Yielding a port waits for one item and drops it.</summary>
-        public void Arm(Action done)
-        {
-            Arbiter.Receive<T>(false, this, delegate { }).Arm(done);
         }
     }
 

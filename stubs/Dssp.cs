@@ -203,7 +203,7 @@ namespace Microsoft.Dss.Services.SubscriptionManager
     /// <summary>Holds the notification ports of a service's subscribers.</summary>
     public class SubscriptionManagerPort
     {
-        internal readonly List<IPort> Subscribers = new List<IPort>();
+        readonly List<IPort> Subscribers = new List<IPort>();
 
         public IPort[] GetSubscribers()
         {

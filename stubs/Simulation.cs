@@ -138,7 +138,7 @@ namespace Microsoft.Robotics.Services.Simulation.Drive
 
         protected override void Start()
         {
-            _entity = SimulationEngine.GlobalInstancePort.Insert(Environment.PartnerService("Entity") ?? "IRobotCreateMotorBase");
+            _entity = SimulationEngine.GlobalInstancePort.Insert(Environment.PartnerService("Entity"));
             base.Start();
         }
 
