@@ -688,7 +688,7 @@ namespace Localization
                     // it. A goal outside every room fails the command.
                     if (count >= tl.Count)
                     {
-                        t._pos = goal;
+                        t = new Transition(null, null, goal.X, goal.Y);
                         rl = _housemap.GetRoomID(goal);
                         if (rl == null || rl.Count == 0)
                         {
