@@ -14,13 +14,13 @@ namespace Robotics.Tests
             return new Room(corners.Select(c => new IntPoint(c.X, c.Y)).ToList(), name: name);
         }
 
-        /// <summary>Three rooms in a row of doorways, as in store/Localization.State.xml.</summary>
+        /// <summary>Three rooms, each with a doorway to the other two, as in store/Localization.State.xml.</summary>
         static HouseMap House()
         {
             HouseMap map = new HouseMap();
-            map.AddRoom(Room("livingroom", (0, 0), (5, 0), (5, 1), (6, 1), (6, 3), (5, 3), (5, 4), (0, 4)));
+            map.AddRoom(Room("livingroom", (0, 0), (5, 0), (5, 1), (6, 1), (6, 3), (5, 3), (5, 7), (6, 7), (6, 9), (5, 9), (5, 10), (0, 10)));
             map.AddRoom(Room("hall", (5, 0), (9, 0), (9, 6), (8, 6), (8, 7), (6, 7), (6, 6), (5, 6), (5, 3), (4, 3), (4, 1), (5, 1)));
-            Room kitchen = Room("kitchen", (5, 6), (6, 6), (6, 5), (8, 5), (8, 6), (9, 6), (9, 10), (5, 10));
+            Room kitchen = Room("kitchen", (5, 6), (6, 6), (6, 5), (8, 5), (8, 6), (9, 6), (9, 10), (5, 10), (5, 9), (4, 9), (4, 7), (5, 7));
             kitchen.SpecialPlaces.Add(new PointOfInterest("fridge", new Position(8, 9)));
             map.AddRoom(kitchen);
             map.Position = new Position(2, 2);

@@ -47,6 +47,21 @@ namespace Robotics.Tests
         }
 
         [Fact]
+        public void A_route_from_the_hall_passes_the_maps_doorways_after_a_goto_point_ended_there()
+        {
+            using (RobotProcess robot = Started())
+            {
+                robot.Send("goto 7 2");
+                robot.WaitFor("Next transition robot is to pass is at position: 7 x 6", 40);
+                Assert.InRange(Distance(Settled(robot), 7, 2), 0, 0.25);
+                robot.Send("goto fridge");
+                robot.WaitFor("Next transition robot is to pass is at position: 7 x 6");
+                robot.WaitFor("Next transition robot is to pass is at position: 5 x 8", 40);
+                Assert.InRange(Distance(Settled(robot), 8, 9), 0, 0.25);
+            }
+        }
+
+        [Fact]
         public void Goto_a_room_ends_at_its_doorway()
         {
             using (RobotProcess robot = Started())
