@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Robotics.Tests
 {
-    /// <summary>Jobs 4 and 5: goto drives the robot through the doorways of the house map.</summary>
+    /// <summary>Jobs 4 and 5: goto drives the robot through the doorways of the house map and tells how the route ended.</summary>
     public class RouteTests
     {
         static RobotProcess Started()
@@ -42,6 +42,7 @@ namespace Robotics.Tests
                 robot.Send("goto fridge");
                 robot.WaitFor("Next transition robot is to pass is at position: 5 x 2");
                 robot.WaitFor("Next transition robot is to pass is at position: 7 x 6", 40);
+                robot.WaitFor("Pathfinding has finished successfully.", 40);
                 Assert.InRange(Distance(Settled(robot), 8, 9), 0, 0.17);
             }
         }
@@ -53,10 +54,12 @@ namespace Robotics.Tests
             {
                 robot.Send("goto 7 2");
                 robot.WaitFor("Next transition robot is to pass is at position: 7 x 6", 40);
+                robot.WaitFor("Pathfinding has finished successfully.", 40);
                 Assert.InRange(Distance(Settled(robot), 7, 2), 0, 0.25);
                 robot.Send("goto fridge");
                 robot.WaitFor("Next transition robot is to pass is at position: 7 x 6");
                 robot.WaitFor("Next transition robot is to pass is at position: 5 x 8", 40);
+                robot.WaitFor("Pathfinding has finished successfully.", 40);
                 Assert.InRange(Distance(Settled(robot), 8, 9), 0, 0.25);
             }
         }
@@ -78,7 +81,7 @@ namespace Robotics.Tests
             using (RobotProcess robot = Started())
             {
                 robot.Send("goto 100 100");
-                Thread.Sleep(2000);
+                robot.WaitFor("Pathfinding has failed.");
                 Assert.Equal((2.0, 2.0, 270), robot.Position());
                 robot.Send("goto 7.5 8");
                 robot.WaitFor("Pathfinding to position: 7.5 x 8 has been initiated.");

@@ -355,14 +355,14 @@ namespace MainService
         public bool DoPathfind(string position)
         {
             _state = State.Pathfinding;
-            _localizationPort.GotoName(position);
+            PathfindPort.Post(_localizationPort.GotoName(position));
             return true;
         }
 
         public bool DoPathfind(double x, double y)
         {
             _state = State.Pathfinding;
-            _localizationPort.GotoPosition(x, y);
+            PathfindPort.Post(_localizationPort.GotoPosition(x, y));
             return true;
         }
 
@@ -375,6 +375,10 @@ namespace MainService
 
 
         public Port<bool> TimerPort = new Port<bool>();
+        /// <summary>
+        /// Each route's response port, so its success or failure can be told once Localization answers.
+        /// </summary>
+        public Port<PortSet<Localization.CommandResponseType, W3C.Soap.Fault>> PathfindPort = new Port<PortSet<Localization.CommandResponseType, W3C.Soap.Fault>>();
        
 
 

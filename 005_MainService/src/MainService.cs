@@ -74,6 +74,14 @@ namespace MainService
             // Each bool posted to the command timer port schedules one delayed TimerTick on the
             // command object. The receiver is persistent, so every post gets its own tick.
             Activate(Arbiter.ReceiveWithIterator<bool>(true, _state.Command.TimerPort, TimerTick));
+            // Each route started by a command tells on the console how it ended.
+            Activate(Arbiter.Receive<PortSet<Localization.Proxy.CommandResponseType, Fault>>(true, _state.Command.PathfindPort,
+                delegate(PortSet<Localization.Proxy.CommandResponseType, Fault> response)
+                {
+                    Activate(Arbiter.Choice(response,
+                        delegate(Localization.Proxy.CommandResponseType r) { Console.WriteLine(r.Success ? "\tPathfinding has finished successfully." : "\tPathfinding has failed."); },
+                        delegate(Fault f) { Console.WriteLine("\tPathfinding has failed."); }));
+                }));
             // Localization notifications are exclusive to each other and to the main port's
             // exclusive handlers, so MapUpdate never runs while the HTTP GET handler reads _state.
             MainPortInterleave.CombineWith(new Interleave(
