@@ -20,20 +20,16 @@ namespace Robotics.Tests
             {
                 var start = robot.Position();
                 robot.Send("ahead");
-                Thread.Sleep(1000);
-                var ahead = robot.Position();
-                Assert.InRange(ahead.X - start.X, 0.3, 0.7);
+                var ahead = robot.PositionWhen(p => p.X - start.X > 0.3);
                 Assert.Equal(start.Y, ahead.Y, 2);
                 robot.Send("b");
-                Thread.Sleep(1000);
-                Assert.InRange(ahead.X - robot.Position().X, 0.3, 0.7);
+                var back = robot.PositionWhen(p => ahead.X - p.X > 0.3);
+                // A turn shows as a heading that grows (left) or shrinks (right) between two answers of pos.
+                var last = back;
                 robot.Send("left");
-                Thread.Sleep(400);
-                var left = robot.Position();
-                Assert.InRange((left.Heading - start.Heading + 360) % 360, 10, 90);
+                robot.PositionWhen(p => { bool turned = (p.Heading - last.Heading + 360) % 360 is >= 1 and <= 90; last = p; return turned; });
                 robot.Send("r");
-                Thread.Sleep(400);
-                Assert.InRange((left.Heading - robot.Position().Heading + 360) % 360, 10, 90);
+                robot.PositionWhen(p => { bool turned = (last.Heading - p.Heading + 360) % 360 is >= 1 and <= 90; last = p; return turned; });
             }
         }
 

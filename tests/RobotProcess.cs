@@ -84,6 +84,19 @@ namespace Robotics.Tests
                 int.Parse(m.Groups[3].Value));
         }
 
+        /// <summary>Asks pos until the position reaches what is wanted; fails after the time-out.</summary>
+        public (double X, double Y, int Heading) PositionWhen(Func<(double X, double Y, int Heading), bool> reached, int seconds = 10)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (true)
+            {
+                var p = Position();
+                if (reached(p)) return p;
+                if (DateTime.Now > until) throw new TimeoutException("The robot did not get there; it is at " + p);
+                Thread.Sleep(100);
+            }
+        }
+
         public void Dispose()
         {
             try { _process.Kill(true); } catch { }

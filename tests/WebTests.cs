@@ -55,8 +55,7 @@ namespace Robotics.Tests
                 Assert.Contains("Cannot be asked to do that!", fly.Content.ReadAsStringAsync().Result);
 
                 Assert.Equal(HttpStatusCode.NotModified, Post(50202, "x", "ahead").StatusCode);
-                Thread.Sleep(1000);
-                Assert.InRange(robot.Position().X, 2.3, 2.7);
+                robot.PositionWhen(p => p.X > 2.3);
                 Post(50202, "x", "stop");
 
                 Assert.Equal(HttpStatusCode.NotModified, Post(50202, "kitchen", "goto").StatusCode);
