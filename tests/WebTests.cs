@@ -40,6 +40,14 @@ namespace Robotics.Tests
         }
 
         [Fact]
+        public void A_map_with_no_room_shape_has_no_size_or_offset()
+        {
+            MainService.MainServiceState state = new MainService.MainServiceState();
+            state.Map = new List<Localization.Proxy.Room> { new Localization.Proxy.Room() };
+            Assert.Equal((0, 0, 0, 0), (state.MapWidth, state.MapHeight, state.MapOffsetX, state.MapOffsetY));
+        }
+
+        [Fact]
         public void Post_takes_each_form_action_and_refuses_an_unknown_one()
         {
             using (RobotProcess robot = Started(50202))

@@ -79,8 +79,11 @@ namespace MainService
                         }
                     }
 
-                    // When no room has a shape, the extremes stay at MaxValue and MinValue, and
-                    // these casts give values that do not depend on any point.
+                    // When no room has a shape, the map has no size and no offset.
+                    if (xmin > xmax)
+                    {
+                        xmin = xmax = ymin = ymax = 0;
+                    }
                     MapWidth = (int)(xmax - xmin);
                     MapHeight = (int)(ymax - ymin);
                     MapOffsetX = (int)xmin;

@@ -446,7 +446,7 @@ namespace MainService
                     case "map":
                         // A map request replies at once with the current map snapshot and never
                         // reaches the fault or NotModified reply below.
-                        MapUpdateType map = new MapUpdateType(MapUpdateType.UpdateType.Replace, _state.TempMap.HomeBase, _state.TempMap.Obstackles, _state.TempMap.Walls, _state.Path);
+                        MapUpdateType map = new MapUpdateType(MapUpdateType.UpdateType.Replace, _state.TempMap.HomeBase, _state.TempMap.Obstackles, _state.TempMap.Walls);
                         if (_state.Command.IsPathFinding())
                         {
                             map.Path = _state.Path;
