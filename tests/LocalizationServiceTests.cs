@@ -70,6 +70,7 @@ namespace Robotics.Tests
             Localization.Proxy.LocalizationState state = HostedProgram.Reply((Port<Localization.Proxy.LocalizationState>)partner.Get(), 10);
             Assert.Equal(new[] { "livingroom", "hall", "kitchen" }, state.Rooms.ConvertAll(r => r.Name));
             Assert.Equal(6, state.Rooms[0].Shape[3].x);
+            Assert.Equal(6, ((ClipperLib.Proxy.IntPoint)state.Rooms[0].Shape[3].Clone()).x);
 
             Localization.Proxy.RobotPositionType moved = new Localization.Proxy.RobotPositionType();
             moved.X = 3;

@@ -54,8 +54,8 @@ namespace ClipperLib.Proxy
         
         public object Clone()
         {
-            IntPoint target = new IntPoint();
-            this.CopyTo(target);
+            // A struct is copied by value, so the boxed copy of this is the clone.
+            IntPoint target = this;
             return target;
         }
         #endregion
