@@ -72,6 +72,9 @@ namespace Robotics.Tests
             Assert.Equal(6, state.Rooms[0].Shape[3].x);
             Assert.Equal(6, ((ClipperLib.Proxy.IntPoint)state.Rooms[0].Shape[3].Clone()).x);
 
+            IRobotComm.Proxy.IRobotCommOperations robot = _program.Field<IRobotComm.Proxy.IRobotCommOperations>(Drive.Contract.Identifier, "_iRobotCommServicePort");
+            HostedProgram.Reply((Port<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType>)robot.SetDriveSpeed(0, 0), 10);
+
             Localization.Proxy.RobotPositionType moved = new Localization.Proxy.RobotPositionType();
             moved.X = 3;
             moved.Y = 1;

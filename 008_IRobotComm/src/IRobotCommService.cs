@@ -169,15 +169,15 @@ namespace IRobotComm
             // sent from the success branch of EnableDrive.
             yield return Arbiter.Choice(_drivePort.EnableDrive(true), delegate(DefaultUpdateResponseType enableresponse)
             {
-                // Left and right powers are passed through without change. The outcome of this
-                // inner choice is never awaited, and faults from it are discarded.
-                Arbiter.Choice(_drivePort.SetDriveSpeed(t.Body.LeftWheelPower, t.Body.RightWheelPower),
-                    delegate(DefaultUpdateResponseType rotateresponse) { },
-                    delegate(W3C.Soap.Fault f) { });
+                // Left and right powers are passed through without change. The drive's answer is
+                // passed on to the caller.
+                Activate(Arbiter.Choice(_drivePort.SetDriveSpeed(t.Body.LeftWheelPower, t.Body.RightWheelPower),
+                    delegate(DefaultUpdateResponseType rotateresponse) { t.ResponsePort.Post(new DefaultInsertResponseType()); },
+                    delegate(W3C.Soap.Fault f) { t.ResponsePort.Post(f); }));
             }, delegate(W3C.Soap.Fault f) {
-                // Only a failure to enable is reported, and only to the console. No response is
-                // ever posted to the caller's port.
+                // A failure to enable is reported to the console and to the caller.
                 Console.WriteLine("Fault enabling in motor");
+                t.ResponsePort.Post(f);
             });
         }
 
