@@ -78,8 +78,7 @@ namespace Robotics.Tests
             Localization.Proxy.RobotPositionType moved = new Localization.Proxy.RobotPositionType();
             moved.X = 3;
             moved.Y = 1;
-            partner.SetPosition(new Localization.Proxy.SetPositionType(moved));
-            Thread.Sleep(500);
+            Assert.True(HostedProgram.Reply((Port<Localization.Proxy.CommandResponseType>)partner.SetPosition(new Localization.Proxy.SetPositionType(moved)), 10).Success);
             Assert.Equal(3, State.RobotPosition.X, 1);
             Assert.Equal(1, State.RobotPosition.Y, 1);
         }
@@ -95,9 +94,10 @@ namespace Robotics.Tests
             Localization.RobotPositionType after = State.RobotPosition;
             Assert.InRange(after.Distance(before), 0.1, 0.2);
             Drive.Proxy.Obstackle o = Assert.Single(State._tempobst);
-            double angle = (after.Orientation + 50) * Math.PI / 180;
-            Assert.Equal(after.X - Math.Sin(angle) * 0.17, o.X, 1);
-            Assert.Equal(after.Y - Math.Cos(angle) * 0.17, o.Y, 1);
+            // The obstacle lies ahead left of where the robot bumped, before it backed up.
+            double angle = (before.Orientation + 50) * Math.PI / 180;
+            Assert.Equal(before.X - Math.Sin(angle) * 0.17, o.X, 1);
+            Assert.Equal(before.Y - Math.Cos(angle) * 0.17, o.Y, 1);
 
             MainService.MainServiceState main = _program.Field<MainService.MainServiceState>(MainService.Contract.Identifier, "_state");
             Localization.Proxy.Obstackle shown = Assert.Single(main.TempMap.Obstackles);

@@ -44,6 +44,19 @@ namespace Robotics.Tests
             Assert.Null(map.FindPath("attic"));
         }
 
+        [Fact]
+        public void A_dead_end_found_after_a_route_does_not_replace_it()
+        {
+            HouseMap map = new HouseMap();
+            map.AddRoom(Room("start", (0, 0), (4, 0), (4, 4), (0, 4)));
+            map.AddRoom(Room("corridor", (3, 0), (8, 0), (8, 2), (3, 2)));
+            map.AddRoom(Room("target", (7, 0), (10, 0), (10, 2), (7, 2)));
+            map.AddRoom(Room("porch", (0, 3), (2, 3), (2, 8), (0, 8)));
+            map.AddRoom(Room("closet", (0, 7), (2, 7), (2, 10), (0, 10)));
+            map.Position = new Position(2, 2);
+            Assert.Equal(new List<(double, double)> { (4, 1), (8, 1) }, Points(map.FindPath("target")));
+        }
+
         static Drive.DriveState.PathfindingState Field(double goalX, double goalY)
         {
             Drive.DriveState.PathfindingState s = new Drive.DriveState.PathfindingState();

@@ -872,7 +872,8 @@ namespace Localization
                 // PreDist is the straight leg from the robot to the first doorway.
                 arec.AddTransitionPair(option, from.Distance(traStart._pos), traStart);
                 arec = ArecFindPath(traEnd, to, arec, interrooms.ExcludeTransition(traStart), topos);
-                if (ret.Distance == 0.0 || arec.Distance < ret.Distance)
+                // A zero distance marks a first step that reached no target; it never wins.
+                if (arec.Distance != 0.0 && (ret.Distance == 0.0 || arec.Distance < ret.Distance))
                 {
                     ret = arec;
                 }

@@ -65,13 +65,14 @@ namespace Localization
 			base.Start();
 
 			// Listen on the notification port of the robot for movement, remote and obstacle messages.
+			// They change the position and the obstacles, so they run one at a time.
 			MainPortInterleave.CombineWith(new Interleave(
 				new TeardownReceiverGroup(),
-				new ExclusiveReceiverGroup(),
-				new ConcurrentReceiverGroup(
+				new ExclusiveReceiverGroup(
 				Arbiter.ReceiveWithIterator<irobot.MovementNotifier>(true, _iRobotCommServiceNotify, MovementHandler),
 				Arbiter.ReceiveWithIterator<irobot.RemoteControlNotifier>(true, _iRobotCommServiceNotify, RemoteHandler),
-				Arbiter.ReceiveWithIterator<irobot.ObstackleAheadNotifier>(true, _iRobotCommServiceNotify, ObstackleAheadHandler))));
+				Arbiter.ReceiveWithIterator<irobot.ObstackleAheadNotifier>(true, _iRobotCommServiceNotify, ObstackleAheadHandler)),
+				new ConcurrentReceiverGroup()));
 			// The state is set up with the drive port before the robot subscription below, so its
 			// reports reach a prepared state.
 			_state.Init(_drivePort);
@@ -268,6 +269,7 @@ namespace Localization
 				_state._position = new RobotCurrentPosition((RobotPositionType)_state._initposition.Clone());
 			else
 				_state._position.Position = p.Body.Position;
+			p.ResponsePort.Post(new CommandResponseType(true));
 			yield break;
 		}
 		#endregion
