@@ -84,8 +84,9 @@ namespace Robotics.Tests
         }
 
         [Fact]
-        public void A_bump_backs_the_robot_up_and_records_an_obstacle_ahead_left()
+        public void A_bump_backs_the_robot_up_records_an_obstacle_ahead_left_and_a_running_route_goes_on_to_its_goal()
         {
+            Localization.LocalizationOperations port = (Localization.LocalizationOperations)_program.Host.Find(Localization.Contract.Identifier).MainPort;
             Localization.RobotPositionType before = (Localization.RobotPositionType)State.RobotPosition.Clone();
             IRobotComm.Proxy.IRobotCommOperations notify = _program.Field<IRobotComm.Proxy.IRobotCommOperations>(Localization.Contract.Identifier, "_iRobotCommServiceNotify");
             notify.Post(new IRobotComm.Proxy.ObstackleAheadNotifier(new IRobotComm.Proxy.ObstackleAheadType(IRobotComm.Proxy.BumpFlags.LeftBumper, IRobotComm.Proxy.DropFlags.None)));
@@ -102,6 +103,17 @@ namespace Robotics.Tests
             MainService.MainServiceState main = _program.Field<MainService.MainServiceState>(MainService.Contract.Identifier, "_state");
             Localization.Proxy.Obstackle shown = Assert.Single(main.TempMap.Obstackles);
             Assert.Equal(o.X, shown.X, 6);
+
+            port.Post(new Localization.SetPosition(new Localization.RobotPositionType(4, 9, 90)));
+            Localization.GotoPosition go = new Localization.GotoPosition(new Localization.GotoPositionType(1, 9));
+            port.Post(go);
+            Thread.Sleep(2000);
+            // A continue while the route runs is answered, and the route keeps its own reply.
+            Drive.Proxy.DriveOperations drive = _program.Field<Drive.Proxy.DriveOperations>(Localization.Contract.Identifier, "_drivePort");
+            HostedProgram.Reply((Port<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType>)drive.ContinuePathfind(), 10);
+            notify.Post(new IRobotComm.Proxy.ObstackleAheadNotifier(new IRobotComm.Proxy.ObstackleAheadType(IRobotComm.Proxy.BumpFlags.RightBumper, IRobotComm.Proxy.DropFlags.None)));
+            Assert.True(HostedProgram.Reply((Port<Localization.CommandResponseType>)go.ResponsePort, 60).Success);
+            Assert.InRange(State.RobotPosition.Distance(new Localization.Position(1, 9)), 0, 0.17);
         }
     }
 }

@@ -89,6 +89,17 @@ namespace Robotics.Tests
         }
 
         [Fact]
+        public void Drive_field_takes_each_obstacle_and_wall_added_to_it()
+        {
+            Drive.DriveState.PathfindingState added = Field(0, -3);
+            Assert.True(added.AddObstackle(new Drive.Obstackle(1, 1)));
+            Assert.True(added.AddObstackle(new Drive.Obstackle(2, 2)));
+            Assert.True(added.AddWall(new Drive.Wall(0, 1, 1, 1)));
+            Assert.True(added.AddWall(new Drive.Wall(0, 2, 1, 2)));
+            Assert.Equal((2, 2), (added.Obstackles.Count, added.Walls.Count));
+        }
+
+        [Fact]
         public void Wall_projection_is_the_nearest_point_of_the_wall()
         {
             Wall w = new Wall(0, 0, 10, 0, 1);

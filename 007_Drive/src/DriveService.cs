@@ -97,18 +97,19 @@ namespace Drive
                 _state = new DriveState();
             }
 
-            //subscribe to position.
-            Activate(new Interleave(
-                new ExclusiveReceiverGroup(),
-                new ConcurrentReceiverGroup(
-                    Arbiter.Receive<localization.RobotPositionNotifier>(true, _localizationServiceNotify, UpdatePositionHandler))
+            base.Start();
+
+            //subscribe to position. Position updates write the pathfind state, so they run
+            // exclusively with the command handlers.
+            MainPortInterleave.CombineWith(new Interleave(
+                new ExclusiveReceiverGroup(
+                    Arbiter.Receive<localization.RobotPositionNotifier>(true, _localizationServiceNotify, UpdatePositionHandler)),
+                new ConcurrentReceiverGroup()
             ));
 
             // The subscription is made after the receiver is active, so no early notification is
             // left unhandled.
             _localizationServicePort.Subscribe(_localizationServiceNotify);
-            
-            base.Start();
         }
 
         #endregion
@@ -363,17 +364,20 @@ namespace Drive
     [ServiceHandler(ServiceHandlerBehavior.Exclusive)]
      public IEnumerator<ITask> ContinuePathfindHandler(ContinuePathfind t)
     {
+        // The reply port already pending (the pathfind being continued) is kept, and answered when
+        // the destination is reached.
         if (_state.State == ModeType.Pathfind)
         {
-            // While pathfinding is already running, this replaces the pending reply port without
-            // faulting the old one.
-            _state.RequestResponsePort = t.ResponsePort;
             _state.Init = true;
         }
-        _state.Pathfind.Destination = t.Body.Destination;
+        // A request without a destination continues to the current one.
+        if (t.Body.Destination != null)
+            _state.Pathfind.Destination = t.Body.Destination;
         _state.State = ModeType.Pathfind;
         _state.Turn = 0;
         _mainPort.Post(new Iterate());
+        // The caller is acknowledged at once.
+        t.ResponsePort.Post(new DefaultInsertResponseType());
         yield break;
     }
 

@@ -120,7 +120,7 @@ namespace Drive
     [DataMemberConstructor]
     public class PathfindGoalType
     {
-        public PathfindGoalType() { Destination = new Goal(); }
+        public PathfindGoalType() { }
         public PathfindGoalType(Goal g) { Destination = g; }
 
         public Goal Destination { get; set; }
@@ -399,9 +399,8 @@ namespace Drive
             {
                 try
                 {
-                    // BinarySearch assumes the list is sorted and needs a comparer for Obstackle;
-                    // an exception from it is swallowed and the add is reported as failed.
-                    if (_obstackles.BinarySearch(o) < 0)
+                    // An obstacle already in the list is not added again.
+                    if (!_obstackles.Contains(o))
                     {
                         _obstackles.Add(o);
                         return true;
@@ -415,9 +414,7 @@ namespace Drive
 
             public bool AddWall(Wall w)
             {
-                // Unlike AddObstackle, an exception from BinarySearch here propagates to the
-                // caller.
-                if (_walls.BinarySearch(w) < 0)
+                if (!_walls.Contains(w))
                 {
                     _walls.Add(w);
                     return true;
@@ -815,8 +812,8 @@ namespace Drive
 
         public double ToDegrees()
         {
-            // Compass-style angle in [0,360): (0,1) gives 0 and (1,0) gives 270, increasing
-            // counter-clockwise from +Y.
+            // Angle in [0,360) as the robot's heading counts it: (0,-1) gives 0, (-1,0) gives 90
+            // and (1,0) gives 270.
             return ((Math.Atan2(X, -Y) * -180.0 / Math.PI) + 360) % 360;
         }
 
