@@ -48,21 +48,16 @@ namespace Dss.Transforms.TransformWebCamService
 			  AddSourceTransform(typeof(WebCam.QueryImageType), new Microsoft.Dss.Core.Attributes.Transform(WebCam_QueryImageType_TO_WebCam_Proxy_QueryImageType));
 			  AddProxyTransform(typeof(WebCam.Proxy.PipeServerOutput), new Microsoft.Dss.Core.Attributes.Transform(WebCam_Proxy_PipeServerOutput_TO_WebCam_PipeServerOutput));
 			  AddSourceTransform(typeof(WebCam.PipeServerOutput), new Microsoft.Dss.Core.Attributes.Transform(WebCam_PipeServerOutput_TO_WebCam_Proxy_PipeServerOutput));
-              // Despite its name, the method registered here turns a proxy WebCamState into an
-              // internal WebCamState. The method with the trailing 0 goes the other way.
-              AddProxyTransform(typeof(Microsoft.Robotics.Services.WebCam.Proxy.WebCamState), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_Services_WebCam_Proxy_WebCamState_TO_Microsoft_Robotics_Services_WebCam_Proxy_WebCamState));
-              AddSourceTransform(typeof(Microsoft.Robotics.Services.WebCam.WebCamState), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_Services_WebCam_Proxy_WebCamState_TO_Microsoft_Robotics_Services_WebCam_Proxy_WebCamState0));
-              // The same naming holds for Pose, Vector3, Quaternion and Vector2. The method
-              // without the 0 builds the internal type from the proxy, and the one with the 0
-              // builds the proxy from the internal type.
-              AddProxyTransform(typeof(Microsoft.Robotics.PhysicalModel.Proxy.Pose), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose));
-              AddSourceTransform(typeof(Microsoft.Robotics.PhysicalModel.Pose), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose0));
-              AddProxyTransform(typeof(Microsoft.Robotics.PhysicalModel.Proxy.Vector3), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector3));
-              AddSourceTransform(typeof(Microsoft.Robotics.PhysicalModel.Vector3), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector30));
-              AddProxyTransform(typeof(Microsoft.Robotics.PhysicalModel.Proxy.Quaternion), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion));
-              AddSourceTransform(typeof(Microsoft.Robotics.PhysicalModel.Quaternion), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion0));
-              AddProxyTransform(typeof(Microsoft.Robotics.PhysicalModel.Proxy.Vector2), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector2));
-              AddSourceTransform(typeof(Microsoft.Robotics.PhysicalModel.Vector2), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector20));
+              AddProxyTransform(typeof(Microsoft.Robotics.Services.WebCam.Proxy.WebCamState), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_Services_WebCam_Proxy_WebCamState_TO_Microsoft_Robotics_Services_WebCam_WebCamState));
+              AddSourceTransform(typeof(Microsoft.Robotics.Services.WebCam.WebCamState), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_Services_WebCam_WebCamState_TO_Microsoft_Robotics_Services_WebCam_Proxy_WebCamState));
+              AddProxyTransform(typeof(Microsoft.Robotics.PhysicalModel.Proxy.Pose), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Pose));
+              AddSourceTransform(typeof(Microsoft.Robotics.PhysicalModel.Pose), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose));
+              AddProxyTransform(typeof(Microsoft.Robotics.PhysicalModel.Proxy.Vector3), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Vector3));
+              AddSourceTransform(typeof(Microsoft.Robotics.PhysicalModel.Vector3), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector3));
+              AddProxyTransform(typeof(Microsoft.Robotics.PhysicalModel.Proxy.Quaternion), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Quaternion));
+              AddSourceTransform(typeof(Microsoft.Robotics.PhysicalModel.Quaternion), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion));
+              AddProxyTransform(typeof(Microsoft.Robotics.PhysicalModel.Proxy.Vector2), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Vector2));
+              AddSourceTransform(typeof(Microsoft.Robotics.PhysicalModel.Vector2), new Microsoft.Dss.Core.Attributes.Transform(Microsoft_Robotics_PhysicalModel_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector2));
 		}
 
 		//Begin Transform Bodies
@@ -118,15 +113,11 @@ namespace Dss.Transforms.TransformWebCamService
 		{
 			WebCam.Proxy.WebCamServiceState to = new WebCam.Proxy.WebCamServiceState();
 			WebCam.WebCamServiceState from = (WebCam.WebCamServiceState)transformFrom;
-			// The source value is read into a local once and tested through an object cast. This
-			// way the null test uses reference comparison rather than any overloaded equality
-			// operator.
-			WebCam.WebCam tempCamera = from.Camera;
 			// When Camera is null, nothing is assigned, and the proxy keeps whatever its
 			// constructor set.
-			if (( (object)tempCamera != null ))
+			if (from.Camera != null)
 			{
-				to.Camera = (WebCam.Proxy.WebCam)WebCam_WebCam_TO_WebCam_Proxy_WebCam(tempCamera);
+				to.Camera = (WebCam.Proxy.WebCam)WebCam_WebCam_TO_WebCam_Proxy_WebCam(from.Camera);
 			}
 			return to;
 		}
@@ -178,16 +169,16 @@ namespace Dss.Transforms.TransformWebCamService
 			{
 				to.Selected = null;
 			}
-			// After the members of this type, the fields inherited from WebCamState are copied
-			// through casts to the base types. Pose and ImageSize go through their own transforms,
+			// After the members of this type, the fields inherited from WebCamState are copied.
+			// Pose and ImageSize go through their own transforms,
 			// while the name, view angle, quality and last frame time are assigned directly.
 			to.FramesOnDemand = from.FramesOnDemand;
-			((Microsoft.Robotics.Services.WebCam.WebCamState)to).CameraDeviceName = ((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)from).CameraDeviceName;
-			((Microsoft.Robotics.Services.WebCam.WebCamState)to).Pose = (Microsoft.Robotics.PhysicalModel.Pose)Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose(((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)from).Pose);
-			((Microsoft.Robotics.Services.WebCam.WebCamState)to).ImageSize = (Microsoft.Robotics.PhysicalModel.Vector2)Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector2(((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)from).ImageSize);
-			((Microsoft.Robotics.Services.WebCam.WebCamState)to).ViewAngle = ((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)from).ViewAngle;
-			((Microsoft.Robotics.Services.WebCam.WebCamState)to).Quality = ((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)from).Quality;
-			((Microsoft.Robotics.Services.WebCam.WebCamState)to).LastFrameUpdate = ((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)from).LastFrameUpdate;
+			to.CameraDeviceName = from.CameraDeviceName;
+			to.Pose = (Microsoft.Robotics.PhysicalModel.Pose)Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Pose(from.Pose);
+			to.ImageSize = (Microsoft.Robotics.PhysicalModel.Vector2)Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Vector2(from.ImageSize);
+			to.ViewAngle = from.ViewAngle;
+			to.Quality = from.Quality;
+			to.LastFrameUpdate = from.LastFrameUpdate;
 			return to;
 		}
 		
@@ -197,42 +188,35 @@ namespace Dss.Transforms.TransformWebCamService
 			WebCam.WebCam from = (WebCam.WebCam)transformFrom;
 			// A null Cameras list leaves the proxy's list as its constructor set it. An explicit
 			// null is written only in the other direction.
-			List<WebCam.CameraInstance> tempCameras = from.Cameras;
-			if (( (object)tempCameras != null ))
+			if (from.Cameras != null)
 			{
-				int cameraItemsCount = tempCameras.Count;
+				int cameraItemsCount = from.Cameras.Count;
 				List<WebCam.Proxy.CameraInstance> tempCameraItems = new List<WebCam.Proxy.CameraInstance>(cameraItemsCount);
 				for (int i=0; i < cameraItemsCount; i++)
 				{
 					// The element starts at its default, so a null source entry adds a default
 					// proxy entry at the same index and keeps the count and order.
 					WebCam.Proxy.CameraInstance cameraValue = default(WebCam.Proxy.CameraInstance);
-					WebCam.CameraInstance tempcameraValue = tempCameras[i];
-					if (( (object)tempcameraValue != null ))
+					if (from.Cameras[i] != null)
 					{
-						cameraValue = (WebCam.Proxy.CameraInstance)WebCam_CameraInstance_TO_WebCam_Proxy_CameraInstance(tempcameraValue);
+						cameraValue = (WebCam.Proxy.CameraInstance)WebCam_CameraInstance_TO_WebCam_Proxy_CameraInstance(from.Cameras[i]);
 					}
 					tempCameraItems.Add(cameraValue);
 				}
 				to.Cameras = tempCameraItems;
 			}
-			WebCam.CameraInstance tempSelected = from.Selected;
-			if (( (object)tempSelected != null ))
+			if (from.Selected != null)
 			{
-				to.Selected = (WebCam.Proxy.CameraInstance)WebCam_CameraInstance_TO_WebCam_Proxy_CameraInstance(tempSelected);
+				to.Selected = (WebCam.Proxy.CameraInstance)WebCam_CameraInstance_TO_WebCam_Proxy_CameraInstance(from.Selected);
 			}
-			// As in the reverse direction, the inherited WebCamState fields follow. The
-			// temporaries for Pose and ImageSize are read once and handed to the transforms whose
-			// names end in 0, which build proxy values.
+			// As in the reverse direction, the inherited WebCamState fields follow.
 			to.FramesOnDemand = from.FramesOnDemand;
-			((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)to).CameraDeviceName = ((Microsoft.Robotics.Services.WebCam.WebCamState)from).CameraDeviceName;
-			Microsoft.Robotics.PhysicalModel.Pose tempPose = ((Microsoft.Robotics.Services.WebCam.WebCamState)from).Pose;
-			((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)to).Pose = (Microsoft.Robotics.PhysicalModel.Proxy.Pose)Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose0(tempPose);
-			Microsoft.Robotics.PhysicalModel.Vector2 tempImageSize = ((Microsoft.Robotics.Services.WebCam.WebCamState)from).ImageSize;
-			((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)to).ImageSize = (Microsoft.Robotics.PhysicalModel.Proxy.Vector2)Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector20(tempImageSize);
-			((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)to).ViewAngle = ((Microsoft.Robotics.Services.WebCam.WebCamState)from).ViewAngle;
-			((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)to).Quality = ((Microsoft.Robotics.Services.WebCam.WebCamState)from).Quality;
-			((Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)to).LastFrameUpdate = ((Microsoft.Robotics.Services.WebCam.WebCamState)from).LastFrameUpdate;
+			to.CameraDeviceName = from.CameraDeviceName;
+			to.Pose = (Microsoft.Robotics.PhysicalModel.Proxy.Pose)Microsoft_Robotics_PhysicalModel_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose(from.Pose);
+			to.ImageSize = (Microsoft.Robotics.PhysicalModel.Proxy.Vector2)Microsoft_Robotics_PhysicalModel_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector2(from.ImageSize);
+			to.ViewAngle = from.ViewAngle;
+			to.Quality = from.Quality;
+			to.LastFrameUpdate = from.LastFrameUpdate;
 			return to;
 		}
 		
@@ -291,31 +275,26 @@ namespace Dss.Transforms.TransformWebCamService
 			WebCam.CameraInstance from = (WebCam.CameraInstance)transformFrom;
 			to.FriendlyName = from.FriendlyName;
 			to.DevicePath = from.DevicePath;
-			// The list is read once into a local. Later changes to the source property during the
-			// loop therefore do not affect which list is copied.
-			List<WebCam.Format> tempSupportedFormats = from.SupportedFormats;
-			if (( (object)tempSupportedFormats != null ))
+			if (from.SupportedFormats != null)
 			{
-				int SupportedFormatsItemsCount = tempSupportedFormats.Count;
+				int SupportedFormatsItemsCount = from.SupportedFormats.Count;
 				List<WebCam.Proxy.Format> tempSupportedFormatsItems = new List<WebCam.Proxy.Format>(SupportedFormatsItemsCount);
 				for (int i=0; i < SupportedFormatsItemsCount; i++)
 				{
 					// A null source format adds a default entry, which keeps the indexes aligned
 					// with the source list.
 					WebCam.Proxy.Format SupportedFormatsValue = default(WebCam.Proxy.Format);
-					WebCam.Format tempSupportedFormatsValue = tempSupportedFormats[i];
-					if (( (object)tempSupportedFormatsValue != null ))
+					if (from.SupportedFormats[i] != null)
 					{
-						SupportedFormatsValue = (WebCam.Proxy.Format)WebCam_Format_TO_WebCam_Proxy_Format(tempSupportedFormatsValue);
+						SupportedFormatsValue = (WebCam.Proxy.Format)WebCam_Format_TO_WebCam_Proxy_Format(from.SupportedFormats[i]);
 					}
 					tempSupportedFormatsItems.Add(SupportedFormatsValue);
 				}
 				to.SupportedFormats = tempSupportedFormatsItems;
 			}
-			WebCam.Format tempFormat = from.Format;
-			if (( (object)tempFormat != null ))
+			if (from.Format != null)
 			{
-				to.Format = (WebCam.Proxy.Format)WebCam_Format_TO_WebCam_Proxy_Format(tempFormat);
+				to.Format = (WebCam.Proxy.Format)WebCam_Format_TO_WebCam_Proxy_Format(from.Format);
 			}
 			to.InUse = from.InUse;
 			return to;
@@ -346,10 +325,9 @@ namespace Dss.Transforms.TransformWebCamService
 			WebCam.UpdateDeviceRequest from = (WebCam.UpdateDeviceRequest)transformFrom;
 			// When Selected is null, nothing is assigned, and the proxy request keeps its
 			// constructor value.
-			WebCam.CameraInstance tempSelected = from.Selected;
-			if (( (object)tempSelected != null ))
+			if (from.Selected != null)
 			{
-				to.Selected = (WebCam.Proxy.CameraInstance)WebCam_CameraInstance_TO_WebCam_Proxy_CameraInstance(tempSelected);
+				to.Selected = (WebCam.Proxy.CameraInstance)WebCam_CameraInstance_TO_WebCam_Proxy_CameraInstance(from.Selected);
 			}
 			return to;
 		}
@@ -400,30 +378,27 @@ namespace Dss.Transforms.TransformWebCamService
 		{
 			WebCam.Proxy.PipeServerOutput to = new WebCam.Proxy.PipeServerOutput();
 			WebCam.PipeServerOutput from = (WebCam.PipeServerOutput)transformFrom;
-			List<string> tempOutput = from.Output;
 			// A null Output leaves the proxy's Output as its constructor set it.
-			if (( (object)tempOutput != null ))
+			if (from.Output != null)
 			{
-				int OutputItemCount = tempOutput.Count;
+				int OutputItemCount = from.Output.Count;
 				List<string> tempOutputItem = new List<string>(OutputItemCount);
-				tempOutputItem.AddRange(tempOutput);
+				tempOutputItem.AddRange(from.Output);
 				to.Output = tempOutputItem;
 			}
 			return to;
 		}
 		/// <summary>
-		/// This handles a bare WebCamState. The WebCam transforms copy the same six fields through
-		/// base casts, so a new field added to WebCamState must be copied in all four places.
+		/// This handles a bare WebCamState. The WebCam transforms copy the same six fields, so a
+		/// new field added to WebCamState must be copied in all four places.
 		/// </summary>
-		public static object Microsoft_Robotics_Services_WebCam_Proxy_WebCamState_TO_Microsoft_Robotics_Services_WebCam_Proxy_WebCamState(object transformFrom)
+		public static object Microsoft_Robotics_Services_WebCam_Proxy_WebCamState_TO_Microsoft_Robotics_Services_WebCam_WebCamState(object transformFrom)
         {
-		    // The name says proxy to proxy, but this builds the internal WebCamState from a proxy
-		    // WebCamState.
 		    Microsoft.Robotics.Services.WebCam.WebCamState to = new Microsoft.Robotics.Services.WebCam.WebCamState();
             Microsoft.Robotics.Services.WebCam.Proxy.WebCamState from = (Microsoft.Robotics.Services.WebCam.Proxy.WebCamState)transformFrom;
             to.CameraDeviceName = from.CameraDeviceName;
-            to.Pose = (Microsoft.Robotics.PhysicalModel.Pose)Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose(from.Pose);
-            to.ImageSize = (Microsoft.Robotics.PhysicalModel.Vector2)Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector2(from.ImageSize);
+            to.Pose = (Microsoft.Robotics.PhysicalModel.Pose)Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Pose(from.Pose);
+            to.ImageSize = (Microsoft.Robotics.PhysicalModel.Vector2)Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Vector2(from.ImageSize);
             to.ViewAngle = from.ViewAngle;
             to.Quality = from.Quality;
             to.LastFrameUpdate = from.LastFrameUpdate;
@@ -433,15 +408,13 @@ namespace Dss.Transforms.TransformWebCamService
         /// <summary>
         /// This builds a proxy WebCamState from an internal WebCamState.
         /// </summary>
-        public static object Microsoft_Robotics_Services_WebCam_Proxy_WebCamState_TO_Microsoft_Robotics_Services_WebCam_Proxy_WebCamState0(object transformFrom)
+        public static object Microsoft_Robotics_Services_WebCam_WebCamState_TO_Microsoft_Robotics_Services_WebCam_Proxy_WebCamState(object transformFrom)
         {
             Microsoft.Robotics.Services.WebCam.Proxy.WebCamState to = new Microsoft.Robotics.Services.WebCam.Proxy.WebCamState();
             Microsoft.Robotics.Services.WebCam.WebCamState from = (Microsoft.Robotics.Services.WebCam.WebCamState)transformFrom;
             to.CameraDeviceName = from.CameraDeviceName;
-            Microsoft.Robotics.PhysicalModel.Pose tempPose = from.Pose;
-            to.Pose = (Microsoft.Robotics.PhysicalModel.Proxy.Pose)Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose0(tempPose);
-            Microsoft.Robotics.PhysicalModel.Vector2 tempImageSize = from.ImageSize;
-            to.ImageSize = (Microsoft.Robotics.PhysicalModel.Proxy.Vector2)Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector20(tempImageSize);
+            to.Pose = (Microsoft.Robotics.PhysicalModel.Proxy.Pose)Microsoft_Robotics_PhysicalModel_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose(from.Pose);
+            to.ImageSize = (Microsoft.Robotics.PhysicalModel.Proxy.Vector2)Microsoft_Robotics_PhysicalModel_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector2(from.ImageSize);
             to.ViewAngle = from.ViewAngle;
             to.Quality = from.Quality;
             to.LastFrameUpdate = from.LastFrameUpdate;
@@ -452,30 +425,28 @@ namespace Dss.Transforms.TransformWebCamService
 		/// A Pose is converted as its two parts in turn: Position through the Vector3 transform and
 		/// Orientation through the Quaternion transform.
 		/// </summary>
-		public static object Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose(object transformFrom)
+		public static object Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Pose(object transformFrom)
 		{
 			// This builds an internal Pose from a proxy Pose.
 			Microsoft.Robotics.PhysicalModel.Pose to = new Microsoft.Robotics.PhysicalModel.Pose();
 			Microsoft.Robotics.PhysicalModel.Proxy.Pose from = (Microsoft.Robotics.PhysicalModel.Proxy.Pose)transformFrom;
-			to.Position = (Microsoft.Robotics.PhysicalModel.Vector3)Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector3(from.Position);
-			to.Orientation = (Microsoft.Robotics.PhysicalModel.Quaternion)Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion(from.Orientation);
+			to.Position = (Microsoft.Robotics.PhysicalModel.Vector3)Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Vector3(from.Position);
+			to.Orientation = (Microsoft.Robotics.PhysicalModel.Quaternion)Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Quaternion(from.Orientation);
 			return to;
 		}
 		
-		public static object Microsoft_Robotics_PhysicalModel_Proxy_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose0(object transformFrom)
+		public static object Microsoft_Robotics_PhysicalModel_Pose_TO_Microsoft_Robotics_PhysicalModel_Proxy_Pose(object transformFrom)
 		{
 			// This builds a proxy Pose from an internal Pose, using the Vector3 and Quaternion
-			// transforms whose names end in 0.
+			// transforms that build proxy values.
 			Microsoft.Robotics.PhysicalModel.Proxy.Pose to = new Microsoft.Robotics.PhysicalModel.Proxy.Pose();
 			Microsoft.Robotics.PhysicalModel.Pose from = (Microsoft.Robotics.PhysicalModel.Pose)transformFrom;
-			Microsoft.Robotics.PhysicalModel.Vector3 tempPosition = from.Position;
-			to.Position = (Microsoft.Robotics.PhysicalModel.Proxy.Vector3)Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector30(tempPosition);
-			Microsoft.Robotics.PhysicalModel.Quaternion tempOrientation = from.Orientation;
-			to.Orientation = (Microsoft.Robotics.PhysicalModel.Proxy.Quaternion)Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion0(tempOrientation);
+			to.Position = (Microsoft.Robotics.PhysicalModel.Proxy.Vector3)Microsoft_Robotics_PhysicalModel_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector3(from.Position);
+			to.Orientation = (Microsoft.Robotics.PhysicalModel.Proxy.Quaternion)Microsoft_Robotics_PhysicalModel_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion(from.Orientation);
 			return to;
 		}
 		
-		public static object Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector3(object transformFrom)
+		public static object Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Vector3(object transformFrom)
 		{
 			// This builds an internal Vector3 from a proxy Vector3. X, Y and Z are copied
 			// unchanged, with no scaling or normalizing.
@@ -487,7 +458,7 @@ namespace Dss.Transforms.TransformWebCamService
 			return to;
 		}
 		
-		public static object Microsoft_Robotics_PhysicalModel_Proxy_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector30(object transformFrom)
+		public static object Microsoft_Robotics_PhysicalModel_Vector3_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector3(object transformFrom)
 		{
 			// This builds a proxy Vector3 from an internal Vector3, copying each part unchanged.
 			Microsoft.Robotics.PhysicalModel.Proxy.Vector3 to = new Microsoft.Robotics.PhysicalModel.Proxy.Vector3();
@@ -498,7 +469,7 @@ namespace Dss.Transforms.TransformWebCamService
 			return to;
 		}
 		
-		public static object Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion(object transformFrom)
+		public static object Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Quaternion(object transformFrom)
 		{
 			// This builds an internal Quaternion from a proxy Quaternion. All four parts are
 			// copied as given and are not normalized, so a non-unit rotation stays non-unit.
@@ -511,7 +482,7 @@ namespace Dss.Transforms.TransformWebCamService
 			return to;
 		}
 		
-		public static object Microsoft_Robotics_PhysicalModel_Proxy_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion0(object transformFrom)
+		public static object Microsoft_Robotics_PhysicalModel_Quaternion_TO_Microsoft_Robotics_PhysicalModel_Proxy_Quaternion(object transformFrom)
 		{
 			// This builds a proxy Quaternion from an internal Quaternion, copying X, Y, Z and W
 			// unchanged.
@@ -524,7 +495,7 @@ namespace Dss.Transforms.TransformWebCamService
 			return to;
 		}
 		
-		public static object Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector2(object transformFrom)
+		public static object Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Vector2(object transformFrom)
 		{
 			// This builds an internal Vector2 from a proxy Vector2. For ImageSize, the X and Y
 			// values are copied unchanged.
@@ -535,7 +506,7 @@ namespace Dss.Transforms.TransformWebCamService
 			return to;
 		}
 		
-		public static object Microsoft_Robotics_PhysicalModel_Proxy_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector20(object transformFrom)
+		public static object Microsoft_Robotics_PhysicalModel_Vector2_TO_Microsoft_Robotics_PhysicalModel_Proxy_Vector2(object transformFrom)
 		{
 			// This builds a proxy Vector2 from an internal Vector2, copying X and Y unchanged.
 			Microsoft.Robotics.PhysicalModel.Proxy.Vector2 to = new Microsoft.Robotics.PhysicalModel.Proxy.Vector2();
