@@ -16,7 +16,6 @@ using Microsoft.Xna.Framework.Input;
 using System.ComponentModel;
 
 using drive = Drive;
-using robotcomm = IRobotComm.Proxy;
 using localization = Localization.Proxy;
 
 using irobotcomm = IRobotComm.Proxy;
@@ -184,8 +183,8 @@ namespace Drive
                             // so the robot keeps its last speed until Finished runs.
                             break;
                         }
-                        robotcomm.SetDriveSpeedType se = _state.Pathfind.CalculateMotorSpeeds(_state.Power);
-                        if (se == null)
+                        irobotcomm.SetDriveSpeedType speeds = _state.Pathfind.CalculateMotorSpeeds(_state.Power);
+                        if (speeds == null)
                         {
                             //No path.
                             _mainPort.Post(new Stop());
@@ -195,7 +194,7 @@ namespace Drive
                         {
                             // A left power of -1 marks a turn request, and the right power then
                             // carries the turn direction.
-                            if (se.LeftWheelPower == -1)
+                            if (speeds.LeftWheelPower == -1)
                             {
                                 //turn
                                 if (_state.Turn == 0)
@@ -203,13 +202,13 @@ namespace Drive
                                     _state.State = ModeType.PathfindTurn;
                                     // The true flag makes TurnHandler keep the pathfind reply port
                                     // and leave the mode at PathfindTurn.
-                                    _mainPort.Post(new Turn((int)se.RightWheelPower, _state.Power, true));
+                                    _mainPort.Post(new Turn((int)speeds.RightWheelPower, _state.Power, true));
                                 }
                                 break;
                             }
                             //straight
                             _state.Turn = 0;
-                            _iRobotCommServicePort.SetDriveSpeed(se);
+                            _iRobotCommServicePort.SetDriveSpeed(speeds);
                         };
                        
                         yield break ;
@@ -386,7 +385,7 @@ namespace Drive
      {
          // SetDriveSpeed gives back the posted request through the out value, and a missing reply
          // port counts as a failure.
-         robotcomm.SetDriveSpeed speed;
+         irobotcomm.SetDriveSpeed speed;
          _iRobotCommServicePort.SetDriveSpeed(0, 0, out speed);
          if (speed.ResponsePort == null)
          {

@@ -502,8 +502,8 @@ namespace Drive
     public class Turn : Insert<TurnRequestType, PortSet<DefaultInsertResponseType, W3C.Soap.Fault>>
     {
         public Turn() { }
-        public Turn(int ta) : base(new TurnRequestType(ta)) { }
-        public Turn(int ta, double pw, bool tbp) : base(new TurnRequestType(ta, pw, tbp)) { }
+        public Turn(int td) : base(new TurnRequestType(td)) { }
+        public Turn(int td, double pw, bool tbp) : base(new TurnRequestType(td, pw, tbp)) { }
     }
 
     [DataContract]
@@ -518,7 +518,7 @@ namespace Drive
     public class Pathfind : Insert<PathfindRequestType, PortSet<DefaultInsertResponseType, W3C.Soap.Fault>>
     {
         public Pathfind() { }
-        public Pathfind(DriveState.PathfindingState dd) : base(new PathfindRequestType(dd, 0)) { }
+        public Pathfind(DriveState.PathfindingState ps) : base(new PathfindRequestType(ps, 0)) { }
     }
 
     [DataContract]

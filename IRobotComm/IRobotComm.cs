@@ -73,11 +73,10 @@ namespace IRobotComm
         {
         }
         /// <summary>
-        /// The one- and two-argument forms pass straight to SetDriveSpeedType's constructors; which
-        /// argument becomes which wheel power depends on that type.
+        /// The one- and two-argument forms pass straight to SetDriveSpeedType's constructors.
         /// </summary>
-        public SetDriveSpeed(double dd) : base(new SetDriveSpeedType(dd)) { }
-        public SetDriveSpeed(double dd, double pw) : base(new SetDriveSpeedType(dd, pw)) { }
+        public SetDriveSpeed(double drivespeed) : base(new SetDriveSpeedType(drivespeed)) { }
+        public SetDriveSpeed(double leftwheel, double rightwheel) : base(new SetDriveSpeedType(leftwheel, rightwheel)) { }
     }
 
     /// <summary>

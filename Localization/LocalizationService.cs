@@ -9,7 +9,7 @@ using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using drive = Drive.Proxy;
 using dssphttp = Microsoft.Dss.Core.DsspHttp;
-using agent2009 = Localization.Proxy;
+using localization = Localization.Proxy;
 using mainservice = MainService.Proxy;
 using irobot = IRobotComm.Proxy;
 using W3C.Soap;
@@ -101,7 +101,7 @@ namespace Localization
 				}
 				mainservice.MapUpdateType m = new mainservice.MapUpdateType();
 				m.Type = mainservice.MapUpdateType.UpdateType.Replace;
-				m.Position = new agent2009.RobotPositionType();
+				m.Position = new localization.RobotPositionType();
 				m.Position.Orientation = p.Orientation;
 				m.Position.X = p.X;
 				m.Position.Y = p.Y;
@@ -109,18 +109,18 @@ namespace Localization
 				// otherwise.
 				if (_state._currentpath != null)
 				{
-					m.Path = new List<agent2009.Position>();
+					m.Path = new List<localization.Position>();
 					foreach (Position pos in _state._currentpath)
 					{
-						m.Path.Add(new agent2009.Position(pos.X, pos.Y));
+						m.Path.Add(new localization.Position(pos.X, pos.Y));
 					}
 				}
 				if (_state._tempobst != null)
 				{
-					m.Obstackles = new List<agent2009.Obstackle>();
+					m.Obstackles = new List<localization.Obstackle>();
 					foreach (Drive.Proxy.Obstackle so in _state._tempobst)
 					{
-						agent2009.Obstackle sd = new agent2009.Obstackle();
+						localization.Obstackle sd = new localization.Obstackle();
 						sd.X = so.X;
 						sd.Y = so.Y;
 						m.Obstackles.Add(sd);

@@ -1,7 +1,6 @@
 namespace Drive.Proxy
 {
     using Dssp = Microsoft.Dss.ServiceModel.Dssp;
-    using dssphttp = Microsoft.Dss.ServiceModel.DsspServiceBase;
     using Microsoft.Ccr.Core;
     using Microsoft.Dss.Core;
     using Microsoft.Dss.Core.Attributes;

@@ -4,7 +4,7 @@ namespace IRobotComm.Proxy
 {
     using System;
     
-    using pxstype = Microsoft.Dss.ServiceModel.Dssp;
+    using dssp = Microsoft.Dss.ServiceModel.Dssp;
     
     using Microsoft.Ccr.Core;
     using Microsoft.Dss.Core;
@@ -149,9 +149,9 @@ namespace IRobotComm.Proxy
         /// <summary>
         /// Query
         /// </summary>
-        public virtual PortSet<IRobotCommState, Fault> Get(pxstype.GetRequestType body)
+        public virtual PortSet<IRobotCommState, Fault> Get(dssp.GetRequestType body)
         {
-            // The body parameter is the Dssp GetRequestType aliased as pxstype; a null body falls
+            // The body parameter is the Dssp GetRequestType aliased as dssp; a null body falls
             // back to an empty request.
             if ((body == null))
             {
@@ -165,7 +165,7 @@ namespace IRobotComm.Proxy
         /// <summary>
         /// Query
         /// </summary>
-        public virtual Choice Get(pxstype.GetRequestType body, out Get operation)
+        public virtual Choice Get(dssp.GetRequestType body, out Get operation)
         {
             if ((body == null))
             {

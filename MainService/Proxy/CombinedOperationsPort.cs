@@ -3,9 +3,8 @@ using Microsoft.Dss.Core.Attributes;
 using Microsoft.Ccr.Core;
 using W3C.Soap;
 using Microsoft.Dss.Core.Transforms;
-using bridge = Microsoft.Dss.Core.DsspHttp;
+using dssphttp = Microsoft.Dss.Core.DsspHttp;
 using submgr = Microsoft.Dss.Services.SubscriptionManager;
-using dssp = Microsoft.Dss.Core.DsspHttp;
 
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;
