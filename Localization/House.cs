@@ -64,8 +64,7 @@ namespace Localization
         /// </summary>
         public bool HasRoomID(RoomID id)
         {
-            bool ret = (Room1 == id || Room2 == id);
-            return ret;
+            return (Room1 == id || Room2 == id);
         }
     }
 
@@ -556,14 +555,14 @@ namespace Localization
                         
                         // Links every pair of doorways now touching the new room. Example: three
                         // doorways give pairs (0,1),(0,2),(1,2).
-                        TransitionList exit2 = _transitions.HasRoomID(newroom.ID);
-                        if (exit2.Count > 1)
+                        TransitionList newroomexits = _transitions.HasRoomID(newroom.ID);
+                        if (newroomexits.Count > 1)
                         {
-                            for (int i = 0; i < exit2.Count - 1; i++)
+                            for (int i = 0; i < newroomexits.Count - 1; i++)
                             {
-                                for (int j = i +1; j < exit2.Count; j++)
+                                for (int j = i +1; j < newroomexits.Count; j++)
                                 {
-                                    _intertransitions.Add(new TransitionPair(exit2[i], exit2[j], exit2[j]._pos.Distance(exit2[i]._pos)));
+                                    _intertransitions.Add(new TransitionPair(newroomexits[i], newroomexits[j], newroomexits[j]._pos.Distance(newroomexits[i]._pos)));
                                 }
                             }
                         }
@@ -782,7 +781,7 @@ namespace Localization
         /// AddDist then adds the straight leg to topos when given. The cost grows exponentially
         /// with the number of doorways.
         /// </summary>
-        private TransitionPath ArecFindPath(Transition from, System.Collections.Generic.List<RoomID> to, TransitionPath sofar, TransitionPairList allowed,
+        private TransitionPath RecursiveFindPath(Transition from, System.Collections.Generic.List<RoomID> to, TransitionPath sofar, TransitionPairList allowed,
             Position topos = null)
         {
             foreach (RoomID id in to)
@@ -806,16 +805,16 @@ namespace Localization
                 // Removing from keeps the search from stepping back through the same doorway,
                 // which ends cycles.
                 TransitionPairList next = allowed.ExcludeTransition(from);
-                TransitionPath arec = new TransitionPath(sofar);
-                arec.AddTransitionPair(way);
-                arec = ArecFindPath(way.GetOther(from), to, arec, next, topos);
+                TransitionPath candidate = new TransitionPath(sofar);
+                candidate.AddTransitionPair(way);
+                candidate = RecursiveFindPath(way.GetOther(from), to, candidate, next, topos);
                 // A zero distance marks a branch that reached no target. It is skipped so it never
                 // wins as "shortest".
-                if (arec.Distance != 0.0)
+                if (candidate.Distance != 0.0)
                 {
-                    if (arec.Distance < ret.Distance || ret.Distance == 0.0)
+                    if (candidate.Distance < ret.Distance || ret.Distance == 0.0)
                     {
-                        ret = arec;
+                        ret = candidate;
                     }
                 }
             }
@@ -866,16 +865,16 @@ namespace Localization
             TransitionPairList possibilities = interrooms.ExcludeInterRoomTransition(startroom).HasRoomID(startroom);
             foreach (TransitionPair option in possibilities.List)
             {
-                TransitionPath arec = new TransitionPath();
+                TransitionPath candidate = new TransitionPath();
                 Transition traStart = option.GetTransition(startroom);
                 Transition traEnd = option.GetOther(traStart);
                 // PreDist is the straight leg from the robot to the first doorway.
-                arec.AddTransitionPair(option, from.Distance(traStart._pos), traStart);
-                arec = ArecFindPath(traEnd, to, arec, interrooms.ExcludeTransition(traStart), topos);
+                candidate.AddTransitionPair(option, from.Distance(traStart._pos), traStart);
+                candidate = RecursiveFindPath(traEnd, to, candidate, interrooms.ExcludeTransition(traStart), topos);
                 // A zero distance marks a first step that reached no target; it never wins.
-                if (arec.Distance != 0.0 && (ret.Distance == 0.0 || arec.Distance < ret.Distance))
+                if (candidate.Distance != 0.0 && (ret.Distance == 0.0 || candidate.Distance < ret.Distance))
                 {
-                    ret = arec;
+                    ret = candidate;
                 }
             }
 
