@@ -263,7 +263,7 @@ namespace Drive
     public IEnumerator<ITask> TurnHandler(Turn t)
     {
         // A power of 0 means the default 0.5, and this holds for every command that takes a power.
-        _state.Power = t.Body.Power == 0 ? 0.5 : t.Body.Power;
+        _state.Power = t.Body.Power == 0 ? DriveState._powerDefault : t.Body.Power;
         _state.Turn = t.Body.Direction;
         // A turn posted from the pathfind loop keeps the pathfind reply port and the PathfindTurn
         // mode.
@@ -290,7 +290,7 @@ namespace Drive
         if (_state.RequestResponsePort != null)
             _state.RequestResponsePort.Post(new Fault());
         _state.RequestResponsePort = t.ResponsePort;
-        _state.Power = t.Body.Power == 0  ? 0.5 : t.Body.Power;
+        _state.Power = t.Body.Power == 0  ? DriveState._powerDefault : t.Body.Power;
         _state.Straight = t.Body.Direction;
         _state.Turn = 0;
         _state.State = ModeType.Straight;
@@ -313,7 +313,7 @@ namespace Drive
                 _state.RequestResponsePort.Post(new Fault());
             _state.RequestResponsePort = t.ResponsePort;
         }
-        _state.Power = t.Body.Power == 0 ? 0.5 : t.Body.Power;
+        _state.Power = t.Body.Power == 0 ? DriveState._powerDefault : t.Body.Power;
         _state.Pathfind = t.Body;
         _state.State = ModeType.Pathfind;
         _state.Turn = 0;

@@ -152,7 +152,7 @@ namespace Localization
 					delegate(W3C.Soap.Fault f) { });
 				// The bump distance passed with each temporary obstacle; the first argument is an
 				// angle, 0 for straight ahead, 50 for a left bump, 310 for a right bump.
-				double bump = 0.17;
+				double bump = irobot.Dimensions.BumpRadius;
 				Drive.Proxy.Obstackle o = new Drive.Proxy.Obstackle();
 				// Left and right together count as straight ahead, the same as an unknown bump.
 				if ((a.Body.Bumper & irobot.BumpFlags.LeftBumper) != 0)
