@@ -260,7 +260,7 @@ namespace Drive
                         // len+0.17 of the robot, and no further than len+0.68 from the goal, so
                         // obstacles well behind the goal are ignored.
                         if (d < len+0.17 && dd < len + 0.68 && o.R > d)
-                            dir = dir + (from - (Position)o) * o.I / (d * d + 0.00000000001);
+                            dir = dir + (from - o) * o.I / (d * d + 0.00000000001);
                     }
                 
                 /* walls */

@@ -104,9 +104,8 @@ namespace MainService
         /// </summary>
         public IEnumerator<ITask> MainLoop()
         {
-            Microsoft.Ccr.Core.Choice choice;
             Localization.Proxy.LocalizationState state = new Localization.Proxy.LocalizationState();
-            choice = Arbiter.Choice(
+            yield return Arbiter.Choice(
                 _localizationPort.Get(Microsoft.Dss.ServiceModel.Dssp.GetRequestType.Instance),
                 delegate(Localization.Proxy.LocalizationState s) { state = s; },
                 delegate(W3C.Soap.Fault f)
@@ -116,7 +115,6 @@ namespace MainService
                     // no state.
                     throw new System.Exception("Could not retrieve actual state from robot, or there i none set, make sure to create init file for the robot");
                 });
-            yield return choice;
             // The rooms become the map. The localization position is kept as HomeBase, which every
             // later position report and map reply reads as the robot's current position.
             _state.Map = state.Rooms;
