@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Robotics.Tests
 {
-    /// <summary>Jobs 2, 3, 6, 7 and 8: the console's direct commands move and report the simulated robot.</summary>
+    /// <summary>The console's direct commands move and report the simulated robot.</summary>
     public class DirectDriveTests
     {
         static RobotProcess Started()

@@ -38,7 +38,7 @@ namespace Robotics.Tests
         }
     }
 
-    /// <summary>Jobs 4 and 14 as Localization answers them.</summary>
+    /// <summary>Routes, bumps and partner calls as Localization answers them.</summary>
     public class LocalizationServiceTests : IClassFixture<HostedProgram>
     {
         readonly HostedProgram _program;

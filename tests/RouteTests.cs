@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Robotics.Tests
 {
-    /// <summary>Jobs 4 and 5: goto drives the robot through the doorways of the house map and tells how the route ended.</summary>
+    /// <summary>Goto drives the robot through the doorways of the house map and tells how the route ended.</summary>
     public class RouteTests
     {
         static RobotProcess Started()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Robotics.Tests
 {
-    /// <summary>Jobs 10, 11 and 12: MainService's web page, forms and camera query on the host's HTTP port.</summary>
+    /// <summary>MainService's web page, forms and camera query on the host's HTTP port.</summary>
     public class WebTests
     {
         static readonly HttpClient Http = new HttpClient();
