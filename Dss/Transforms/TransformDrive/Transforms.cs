@@ -66,34 +66,34 @@ namespace Dss.Transforms.TransformDrive
 		}
 
         // cached instance for Drive.Proxy.FinishedRequestType singletons
-        static Drive.Proxy.FinishedRequestType _cachedInstance0 = new Drive.Proxy.FinishedRequestType();
+        static Drive.Proxy.FinishedRequestType _cachedProxyFinishedRequestType = new Drive.Proxy.FinishedRequestType();
 
         // cached instance for Drive.FinishedRequestType singletons
-        static Drive.FinishedRequestType _cachedInstance = new Drive.FinishedRequestType();
+        static Drive.FinishedRequestType _cachedFinishedRequestType = new Drive.FinishedRequestType();
 
         // cached instance for Drive.Proxy.StopRequestType singletons
-        static Drive.Proxy.StopRequestType _cachedInstance2 = new Drive.Proxy.StopRequestType();
+        static Drive.Proxy.StopRequestType _cachedProxyStopRequestType = new Drive.Proxy.StopRequestType();
 
         // cached instance for Drive.StopRequestType singletons
-        static Drive.StopRequestType _cachedInstance1 = new Drive.StopRequestType();
+        static Drive.StopRequestType _cachedStopRequestType = new Drive.StopRequestType();
 
         // cached instance for Drive.Proxy.BackupType singletons
-        static Drive.Proxy.BackupType _cachedInstance4 = new Drive.Proxy.BackupType();
+        static Drive.Proxy.BackupType _cachedProxyBackupType = new Drive.Proxy.BackupType();
 
         // cached instance for Drive.BackupType singletons
-        static Drive.BackupType _cachedInstance3 = new Drive.BackupType();
+        static Drive.BackupType _cachedBackupType = new Drive.BackupType();
 
         // cached instance for Drive.Proxy.PathfindGoalType singletons
-        static Drive.Proxy.PathfindGoalType _cachedInstance6 = new Drive.Proxy.PathfindGoalType();
+        static Drive.Proxy.PathfindGoalType _cachedProxyPathfindGoalType = new Drive.Proxy.PathfindGoalType();
 
         // cached instance for Drive.PathfindGoalType singletons
-        static Drive.PathfindGoalType _cachedInstance5 = new Drive.PathfindGoalType();
+        static Drive.PathfindGoalType _cachedPathfindGoalType = new Drive.PathfindGoalType();
 
         // cached instance for Drive.Proxy.IterateRequestType singletons
-        static Drive.Proxy.IterateRequestType _cachedInstance8 = new Drive.Proxy.IterateRequestType();
+        static Drive.Proxy.IterateRequestType _cachedProxyIterateRequestType = new Drive.Proxy.IterateRequestType();
 
         // cached instance for Drive.IterateRequestType singletons
-        static Drive.IterateRequestType _cachedInstance7 = new Drive.IterateRequestType();
+        static Drive.IterateRequestType _cachedIterateRequestType = new Drive.IterateRequestType();
 
         /// <summary>
         /// Instance Level Transform for Drive.Proxy to Drive
@@ -188,26 +188,26 @@ namespace Dss.Transforms.TransformDrive
             // can still tell "not sent" from "none".
             if (_fromDrive_Proxy_DriveStatePathfindingState.Obstackles != null)
             {
-                int __sizeOfObstackles34 = _fromDrive_Proxy_DriveStatePathfindingState.Obstackles.Count;
+                int __sizeOfObstackles = _fromDrive_Proxy_DriveStatePathfindingState.Obstackles.Count;
                 // The list is presized to the source count. For 3 obstacles it holds capacity 3
                 // and ends with exactly 3 entries in the same order.
-                List<Drive.Obstackle> __target_arrayObstackles34 = new List<Drive.Obstackle>(__sizeOfObstackles34);
-                for (int idx = 0; idx < __sizeOfObstackles34; idx++)
+                List<Drive.Obstackle> __target_arrayObstackles = new List<Drive.Obstackle>(__sizeOfObstackles);
+                for (int idx = 0; idx < __sizeOfObstackles; idx++)
                 {
-                    Drive.Obstackle __elementObstackles34 = null;
+                    Drive.Obstackle __elementObstackles = null;
                     // Null entries are kept as null at the same index instead of being dropped, so
                     // indexes line up between the source and the result list.
                     if (_fromDrive_Proxy_DriveStatePathfindingState.Obstackles[idx] != null)
                     {
-                        __elementObstackles34 = (Drive.Obstackle)Drive_Proxy_Obstackle_TO_Drive_Obstackle(_fromDrive_Proxy_DriveStatePathfindingState.Obstackles[idx]);
+                        __elementObstackles = (Drive.Obstackle)Drive_Proxy_Obstackle_TO_Drive_Obstackle(_fromDrive_Proxy_DriveStatePathfindingState.Obstackles[idx]);
                     }
                     else
                     {
-                        __elementObstackles34 = null;
+                        __elementObstackles = null;
                     }
-                    __target_arrayObstackles34.Add(__elementObstackles34);
+                    __target_arrayObstackles.Add(__elementObstackles);
                 }
-                retDriveStatePathfindingState.Obstackles = __target_arrayObstackles34;
+                retDriveStatePathfindingState.Obstackles = __target_arrayObstackles;
             }
             else
             {
@@ -217,22 +217,22 @@ namespace Dss.Transforms.TransformDrive
             // entries kept in place.
             if (_fromDrive_Proxy_DriveStatePathfindingState.Walls != null)
             {
-                int __sizeOfWalls36 = _fromDrive_Proxy_DriveStatePathfindingState.Walls.Count;
-                List<Drive.Wall> __target_arrayWalls36 = new List<Drive.Wall>(__sizeOfWalls36);
-                for (int idx = 0; idx < __sizeOfWalls36; idx++)
+                int __sizeOfWalls = _fromDrive_Proxy_DriveStatePathfindingState.Walls.Count;
+                List<Drive.Wall> __target_arrayWalls = new List<Drive.Wall>(__sizeOfWalls);
+                for (int idx = 0; idx < __sizeOfWalls; idx++)
                 {
-                    Drive.Wall __elementWalls36 = null;
+                    Drive.Wall __elementWalls = null;
                     if (_fromDrive_Proxy_DriveStatePathfindingState.Walls[idx] != null)
                     {
-                        __elementWalls36 = (Drive.Wall)Drive_Proxy_Wall_TO_Drive_Wall(_fromDrive_Proxy_DriveStatePathfindingState.Walls[idx]);
+                        __elementWalls = (Drive.Wall)Drive_Proxy_Wall_TO_Drive_Wall(_fromDrive_Proxy_DriveStatePathfindingState.Walls[idx]);
                     }
                     else
                     {
-                        __elementWalls36 = null;
+                        __elementWalls = null;
                     }
-                    __target_arrayWalls36.Add(__elementWalls36);
+                    __target_arrayWalls.Add(__elementWalls);
                 }
-                retDriveStatePathfindingState.Walls = __target_arrayWalls36;
+                retDriveStatePathfindingState.Walls = __target_arrayWalls;
             }
             else
             {
@@ -257,58 +257,51 @@ namespace Dss.Transforms.TransformDrive
             if (_dotLocation != null)
             {
                 // The transform returns object, so the result is cast back to the proxy Position.
-                // The second cast on the next line adds nothing further.
-                var __transformedReturnValue51 = (Drive.Proxy.Position)Drive_Position_TO_Drive_Proxy_Position(_dotLocation);
-                retDrive_Proxy_DriveStatePathfindingState.Location = (Drive.Proxy.Position)__transformedReturnValue51;
+                retDrive_Proxy_DriveStatePathfindingState.Location = (Drive.Proxy.Position)Drive_Position_TO_Drive_Proxy_Position(_dotLocation);
             }
             retDrive_Proxy_DriveStatePathfindingState.Orientation = _fromDriveStatePathfindingState.Orientation;
             var _dotDestination = _fromDriveStatePathfindingState.Destination;
             if (_dotDestination != null)
             {
-                var __transformedReturnValue52 = (Drive.Proxy.Goal)Drive_Goal_TO_Drive_Proxy_Goal(_dotDestination);
-                retDrive_Proxy_DriveStatePathfindingState.Destination = (Drive.Proxy.Goal)__transformedReturnValue52;
+                retDrive_Proxy_DriveStatePathfindingState.Destination = (Drive.Proxy.Goal)Drive_Goal_TO_Drive_Proxy_Goal(_dotDestination);
             }
             // Same list handling as the reverse direction: count, order and null entries are kept,
             // and every non-null element is copied into a new proxy Obstackle.
             var _dotObstackles = _fromDriveStatePathfindingState.Obstackles;
             if (_dotObstackles != null)
             {
-                int __sizeOfObstackles53 = _dotObstackles.Count;
-                List<Drive.Proxy.Obstackle> __target_arrayObstackles53 = new List<Drive.Proxy.Obstackle>(__sizeOfObstackles53);
-                for (int idx = 0; idx < __sizeOfObstackles53; idx++)
+                int __sizeOfObstackles = _dotObstackles.Count;
+                List<Drive.Proxy.Obstackle> __target_arrayObstackles = new List<Drive.Proxy.Obstackle>(__sizeOfObstackles);
+                for (int idx = 0; idx < __sizeOfObstackles; idx++)
                 {
-                    Drive.Proxy.Obstackle __elementObstackles53 = null;
-                    // Despite its name, this local holds the current obstacle, not a destination.
-                    var _dotDestination_0 = _dotObstackles[idx];
-                    if (_dotDestination_0 != null)
+                    Drive.Proxy.Obstackle __elementObstackles = null;
+                    var _dotObstacklesItem = _dotObstackles[idx];
+                    if (_dotObstacklesItem != null)
                     {
-                        var __transformedReturnValue54 = (Drive.Proxy.Obstackle)Drive_Obstackle_TO_Drive_Proxy_Obstackle(_dotDestination_0);
-                        __elementObstackles53 = (Drive.Proxy.Obstackle)__transformedReturnValue54;
+                        __elementObstackles = (Drive.Proxy.Obstackle)Drive_Obstackle_TO_Drive_Proxy_Obstackle(_dotObstacklesItem);
                     }
                     // The element stays null when the source entry was null, so a null is added at
                     // that index.
-                    __target_arrayObstackles53.Add(__elementObstackles53);
+                    __target_arrayObstackles.Add(__elementObstackles);
                 }
-                retDrive_Proxy_DriveStatePathfindingState.Obstackles = __target_arrayObstackles53;
+                retDrive_Proxy_DriveStatePathfindingState.Obstackles = __target_arrayObstackles;
             }
             var _dotWalls = _fromDriveStatePathfindingState.Walls;
             if (_dotWalls != null)
             {
-                int __sizeOfWalls55 = _dotWalls.Count;
-                List<Drive.Proxy.Wall> __target_arrayWalls55 = new List<Drive.Proxy.Wall>(__sizeOfWalls55);
-                for (int idx = 0; idx < __sizeOfWalls55; idx++)
+                int __sizeOfWalls = _dotWalls.Count;
+                List<Drive.Proxy.Wall> __target_arrayWalls = new List<Drive.Proxy.Wall>(__sizeOfWalls);
+                for (int idx = 0; idx < __sizeOfWalls; idx++)
                 {
-                    Drive.Proxy.Wall __elementWalls55 = null;
-                    // Despite its name, this local holds the current wall.
-                    var _dotDestination_1 = _dotWalls[idx];
-                    if (_dotDestination_1 != null)
+                    Drive.Proxy.Wall __elementWalls = null;
+                    var _dotWallsItem = _dotWalls[idx];
+                    if (_dotWallsItem != null)
                     {
-                        var __transformedReturnValue56 = (Drive.Proxy.Wall)Drive_Wall_TO_Drive_Proxy_Wall(_dotDestination_1);
-                        __elementWalls55 = (Drive.Proxy.Wall)__transformedReturnValue56;
+                        __elementWalls = (Drive.Proxy.Wall)Drive_Wall_TO_Drive_Proxy_Wall(_dotWallsItem);
                     }
-                    __target_arrayWalls55.Add(__elementWalls55);
+                    __target_arrayWalls.Add(__elementWalls);
                 }
-                retDrive_Proxy_DriveStatePathfindingState.Walls = __target_arrayWalls55;
+                retDrive_Proxy_DriveStatePathfindingState.Walls = __target_arrayWalls;
             }
             return retDrive_Proxy_DriveStatePathfindingState;
         }
@@ -466,7 +459,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance;
+            return _cachedFinishedRequestType;
         }
         
         /// <summary>
@@ -478,7 +471,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance0;
+            return _cachedProxyFinishedRequestType;
         }
         
         /// <summary>
@@ -490,7 +483,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance1;
+            return _cachedStopRequestType;
         }
         
         /// <summary>
@@ -502,7 +495,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance2;
+            return _cachedProxyStopRequestType;
         }
         
         /// <summary>
@@ -577,7 +570,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance3;
+            return _cachedBackupType;
         }
         
         /// <summary>
@@ -589,7 +582,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance4;
+            return _cachedProxyBackupType;
         }
         
         /// <summary>
@@ -626,24 +619,24 @@ namespace Dss.Transforms.TransformDrive
             // A null obstacle list stays null; an empty one stays an empty new list.
             if (_fromDrive_Proxy_PathfindRequestType.Obstackles != null)
             {
-                int __sizeOfObstackles72 = _fromDrive_Proxy_PathfindRequestType.Obstackles.Count;
-                List<Drive.Obstackle> __target_arrayObstackles72 = new List<Drive.Obstackle>(__sizeOfObstackles72);
-                for (int idx = 0; idx < __sizeOfObstackles72; idx++)
+                int __sizeOfObstackles = _fromDrive_Proxy_PathfindRequestType.Obstackles.Count;
+                List<Drive.Obstackle> __target_arrayObstackles = new List<Drive.Obstackle>(__sizeOfObstackles);
+                for (int idx = 0; idx < __sizeOfObstackles; idx++)
                 {
-                    Drive.Obstackle __elementObstackles72 = null;
+                    Drive.Obstackle __elementObstackles = null;
                     // Null entries are kept at their index so positions in the list match the
                     // source.
                     if (_fromDrive_Proxy_PathfindRequestType.Obstackles[idx] != null)
                     {
-                        __elementObstackles72 = (Drive.Obstackle)Drive_Proxy_Obstackle_TO_Drive_Obstackle(_fromDrive_Proxy_PathfindRequestType.Obstackles[idx]);
+                        __elementObstackles = (Drive.Obstackle)Drive_Proxy_Obstackle_TO_Drive_Obstackle(_fromDrive_Proxy_PathfindRequestType.Obstackles[idx]);
                     }
                     else
                     {
-                        __elementObstackles72 = null;
+                        __elementObstackles = null;
                     }
-                    __target_arrayObstackles72.Add(__elementObstackles72);
+                    __target_arrayObstackles.Add(__elementObstackles);
                 }
-                retPathfindRequestType.Obstackles = __target_arrayObstackles72;
+                retPathfindRequestType.Obstackles = __target_arrayObstackles;
             }
             else
             {
@@ -652,22 +645,22 @@ namespace Dss.Transforms.TransformDrive
             // Walls use the same null and empty handling as obstacles.
             if (_fromDrive_Proxy_PathfindRequestType.Walls != null)
             {
-                int __sizeOfWalls74 = _fromDrive_Proxy_PathfindRequestType.Walls.Count;
-                List<Drive.Wall> __target_arrayWalls74 = new List<Drive.Wall>(__sizeOfWalls74);
-                for (int idx = 0; idx < __sizeOfWalls74; idx++)
+                int __sizeOfWalls = _fromDrive_Proxy_PathfindRequestType.Walls.Count;
+                List<Drive.Wall> __target_arrayWalls = new List<Drive.Wall>(__sizeOfWalls);
+                for (int idx = 0; idx < __sizeOfWalls; idx++)
                 {
-                    Drive.Wall __elementWalls74 = null;
+                    Drive.Wall __elementWalls = null;
                     if (_fromDrive_Proxy_PathfindRequestType.Walls[idx] != null)
                     {
-                        __elementWalls74 = (Drive.Wall)Drive_Proxy_Wall_TO_Drive_Wall(_fromDrive_Proxy_PathfindRequestType.Walls[idx]);
+                        __elementWalls = (Drive.Wall)Drive_Proxy_Wall_TO_Drive_Wall(_fromDrive_Proxy_PathfindRequestType.Walls[idx]);
                     }
                     else
                     {
-                        __elementWalls74 = null;
+                        __elementWalls = null;
                     }
-                    __target_arrayWalls74.Add(__elementWalls74);
+                    __target_arrayWalls.Add(__elementWalls);
                 }
-                retPathfindRequestType.Walls = __target_arrayWalls74;
+                retPathfindRequestType.Walls = __target_arrayWalls;
             }
             else
             {
@@ -688,59 +681,53 @@ namespace Dss.Transforms.TransformDrive
             
             var _fromPathfindRequestType = (Drive.PathfindRequestType)transformFrom;
             retDrive_Proxy_PathfindRequestType.Power = _fromPathfindRequestType.Power;
-            var _dotLocation_0 = _fromPathfindRequestType.Location;
-            if (_dotLocation_0 != null)
+            var _dotLocation = _fromPathfindRequestType.Location;
+            if (_dotLocation != null)
             {
-                var __transformedReturnValue87 = (Drive.Proxy.Position)Drive_Position_TO_Drive_Proxy_Position(_dotLocation_0);
-                retDrive_Proxy_PathfindRequestType.Location = (Drive.Proxy.Position)__transformedReturnValue87;
+                retDrive_Proxy_PathfindRequestType.Location = (Drive.Proxy.Position)Drive_Position_TO_Drive_Proxy_Position(_dotLocation);
             }
             retDrive_Proxy_PathfindRequestType.Orientation = _fromPathfindRequestType.Orientation;
-            var _dotDestination_2 = _fromPathfindRequestType.Destination;
-            if (_dotDestination_2 != null)
+            var _dotDestination = _fromPathfindRequestType.Destination;
+            if (_dotDestination != null)
             {
-                var __transformedReturnValue88 = (Drive.Proxy.Goal)Drive_Goal_TO_Drive_Proxy_Goal(_dotDestination_2);
-                retDrive_Proxy_PathfindRequestType.Destination = (Drive.Proxy.Goal)__transformedReturnValue88;
+                retDrive_Proxy_PathfindRequestType.Destination = (Drive.Proxy.Goal)Drive_Goal_TO_Drive_Proxy_Goal(_dotDestination);
             }
-            var _dotObstackles_0 = _fromPathfindRequestType.Obstackles;
+            var _dotObstackles = _fromPathfindRequestType.Obstackles;
             // The list is rebuilt element by element with the same count and order. For 2
             // obstacles where the second is null, the result is [copy, null].
-            if (_dotObstackles_0 != null)
+            if (_dotObstackles != null)
             {
-                int __sizeOfObstackles89 = _dotObstackles_0.Count;
-                List<Drive.Proxy.Obstackle> __target_arrayObstackles89 = new List<Drive.Proxy.Obstackle>(__sizeOfObstackles89);
-                for (int idx = 0; idx < __sizeOfObstackles89; idx++)
+                int __sizeOfObstackles = _dotObstackles.Count;
+                List<Drive.Proxy.Obstackle> __target_arrayObstackles = new List<Drive.Proxy.Obstackle>(__sizeOfObstackles);
+                for (int idx = 0; idx < __sizeOfObstackles; idx++)
                 {
-                    Drive.Proxy.Obstackle __elementObstackles89 = null;
-                    // Despite its name, this local holds the current obstacle.
-                    var _dotDestination_3 = _dotObstackles_0[idx];
-                    if (_dotDestination_3 != null)
+                    Drive.Proxy.Obstackle __elementObstackles = null;
+                    var _dotObstacklesItem = _dotObstackles[idx];
+                    if (_dotObstacklesItem != null)
                     {
-                        var __transformedReturnValue90 = (Drive.Proxy.Obstackle)Drive_Obstackle_TO_Drive_Proxy_Obstackle(_dotDestination_3);
-                        __elementObstackles89 = (Drive.Proxy.Obstackle)__transformedReturnValue90;
+                        __elementObstackles = (Drive.Proxy.Obstackle)Drive_Obstackle_TO_Drive_Proxy_Obstackle(_dotObstacklesItem);
                     }
-                    __target_arrayObstackles89.Add(__elementObstackles89);
+                    __target_arrayObstackles.Add(__elementObstackles);
                 }
-                retDrive_Proxy_PathfindRequestType.Obstackles = __target_arrayObstackles89;
+                retDrive_Proxy_PathfindRequestType.Obstackles = __target_arrayObstackles;
             }
-            var _dotWalls_0 = _fromPathfindRequestType.Walls;
+            var _dotWalls = _fromPathfindRequestType.Walls;
             // Walls are rebuilt the same way, keeping nulls at their index.
-            if (_dotWalls_0 != null)
+            if (_dotWalls != null)
             {
-                int __sizeOfWalls91 = _dotWalls_0.Count;
-                List<Drive.Proxy.Wall> __target_arrayWalls91 = new List<Drive.Proxy.Wall>(__sizeOfWalls91);
-                for (int idx = 0; idx < __sizeOfWalls91; idx++)
+                int __sizeOfWalls = _dotWalls.Count;
+                List<Drive.Proxy.Wall> __target_arrayWalls = new List<Drive.Proxy.Wall>(__sizeOfWalls);
+                for (int idx = 0; idx < __sizeOfWalls; idx++)
                 {
-                    Drive.Proxy.Wall __elementWalls91 = null;
-                    // Despite its name, this local holds the current wall.
-                    var _dotDestination_4 = _dotWalls_0[idx];
-                    if (_dotDestination_4 != null)
+                    Drive.Proxy.Wall __elementWalls = null;
+                    var _dotWallsItem = _dotWalls[idx];
+                    if (_dotWallsItem != null)
                     {
-                        var __transformedReturnValue92 = (Drive.Proxy.Wall)Drive_Wall_TO_Drive_Proxy_Wall(_dotDestination_4);
-                        __elementWalls91 = (Drive.Proxy.Wall)__transformedReturnValue92;
+                        __elementWalls = (Drive.Proxy.Wall)Drive_Wall_TO_Drive_Proxy_Wall(_dotWallsItem);
                     }
-                    __target_arrayWalls91.Add(__elementWalls91);
+                    __target_arrayWalls.Add(__elementWalls);
                 }
-                retDrive_Proxy_PathfindRequestType.Walls = __target_arrayWalls91;
+                retDrive_Proxy_PathfindRequestType.Walls = __target_arrayWalls;
             }
             return retDrive_Proxy_PathfindRequestType;
         }
@@ -782,8 +769,7 @@ namespace Dss.Transforms.TransformDrive
             var _dotObst = _fromPathfindAddObstackleType.Obst;
             if (_dotObst != null)
             {
-                var __transformedReturnValue95 = (Drive.Proxy.Obstackle)Drive_Obstackle_TO_Drive_Proxy_Obstackle(_dotObst);
-                retDrive_Proxy_PathfindAddObstackleType.Obst = (Drive.Proxy.Obstackle)__transformedReturnValue95;
+                retDrive_Proxy_PathfindAddObstackleType.Obst = (Drive.Proxy.Obstackle)Drive_Obstackle_TO_Drive_Proxy_Obstackle(_dotObst);
             }
             return retDrive_Proxy_PathfindAddObstackleType;
         }
@@ -823,11 +809,10 @@ namespace Dss.Transforms.TransformDrive
             Drive.Proxy.PathfindAddWallType retDrive_Proxy_PathfindAddWallType = new Drive.Proxy.PathfindAddWallType();
             
             var _fromPathfindAddWallType = (Drive.PathfindAddWallType)transformFrom;
-            var _dotObst_0 = _fromPathfindAddWallType.Obst;
-            if (_dotObst_0 != null)
+            var _dotObst = _fromPathfindAddWallType.Obst;
+            if (_dotObst != null)
             {
-                var __transformedReturnValue97 = (Drive.Proxy.Wall)Drive_Wall_TO_Drive_Proxy_Wall(_dotObst_0);
-                retDrive_Proxy_PathfindAddWallType.Obst = (Drive.Proxy.Wall)__transformedReturnValue97;
+                retDrive_Proxy_PathfindAddWallType.Obst = (Drive.Proxy.Wall)Drive_Wall_TO_Drive_Proxy_Wall(_dotObst);
             }
             return retDrive_Proxy_PathfindAddWallType;
         }
@@ -867,11 +852,10 @@ namespace Dss.Transforms.TransformDrive
             Drive.Proxy.PathfindPositionType retDrive_Proxy_PathfindPositionType = new Drive.Proxy.PathfindPositionType();
             
             var _fromPathfindPositionType = (Drive.PathfindPositionType)transformFrom;
-            var _dotLocation_1 = _fromPathfindPositionType.Location;
-            if (_dotLocation_1 != null)
+            var _dotLocation = _fromPathfindPositionType.Location;
+            if (_dotLocation != null)
             {
-                var __transformedReturnValue99 = (Drive.Proxy.Position)Drive_Position_TO_Drive_Proxy_Position(_dotLocation_1);
-                retDrive_Proxy_PathfindPositionType.Location = (Drive.Proxy.Position)__transformedReturnValue99;
+                retDrive_Proxy_PathfindPositionType.Location = (Drive.Proxy.Position)Drive_Position_TO_Drive_Proxy_Position(_dotLocation);
             }
             retDrive_Proxy_PathfindPositionType.Orientation = _fromPathfindPositionType.Orientation;
             return retDrive_Proxy_PathfindPositionType;
@@ -886,7 +870,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance5;
+            return _cachedPathfindGoalType;
         }
         
         /// <summary>
@@ -898,7 +882,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance6;
+            return _cachedProxyPathfindGoalType;
         }
         
         /// <summary>
@@ -910,7 +894,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance7;
+            return _cachedIterateRequestType;
         }
         
         /// <summary>
@@ -922,7 +906,7 @@ namespace Dss.Transforms.TransformDrive
         {
             // stateless
             // returns the cached singleton instance
-            return _cachedInstance8;
+            return _cachedProxyIterateRequestType;
         }
 		
 	}

@@ -19,43 +19,39 @@ namespace Dss.Transforms.TransformIRobotComm
     {
         
         /// <summary>
-        /// The cached fields come in proxy/service pairs, but their numbering does not follow a
-        /// single pattern. Here the proxy temperature request is 0 and the service one has no
-        /// suffix. From power onward the service form takes the lower number, for example 1 for
-        /// service and 2 for proxy. Check the field type before wiring a field to a transform,
-        /// because returning the wrong form makes the caller's cast fail.
+        /// The cached fields come in proxy/service pairs, each named for the type it holds.
         /// </summary>
-        private static global::IRobotComm.Proxy.TemperatureTypeRequest _cachedInstance0;
+        private static global::IRobotComm.Proxy.TemperatureTypeRequest _cachedProxyTemperatureTypeRequest;
 
-        private static global::IRobotComm.TemperatureTypeRequest _cachedInstance;
+        private static global::IRobotComm.TemperatureTypeRequest _cachedTemperatureTypeRequest;
 
-        private static global::IRobotComm.Proxy.PowerTypeRequest _cachedInstance2;
+        private static global::IRobotComm.Proxy.PowerTypeRequest _cachedProxyPowerTypeRequest;
 
-        private static global::IRobotComm.PowerTypeRequest _cachedInstance1;
+        private static global::IRobotComm.PowerTypeRequest _cachedPowerTypeRequest;
 
-        private static global::IRobotComm.Proxy.ObstackleAheadTypeRequest _cachedInstance4;
+        private static global::IRobotComm.Proxy.ObstackleAheadTypeRequest _cachedProxyObstackleAheadTypeRequest;
 
-        private static global::IRobotComm.ObstackleAheadTypeRequest _cachedInstance3;
+        private static global::IRobotComm.ObstackleAheadTypeRequest _cachedObstackleAheadTypeRequest;
 
-        private static global::IRobotComm.Proxy.CliffDetailTypeRequest _cachedInstance6;
+        private static global::IRobotComm.Proxy.CliffDetailTypeRequest _cachedProxyCliffDetailTypeRequest;
 
-        private static global::IRobotComm.CliffDetailTypeRequest _cachedInstance5;
+        private static global::IRobotComm.CliffDetailTypeRequest _cachedCliffDetailTypeRequest;
 
-        private static global::IRobotComm.Proxy.RemoteControlType _cachedInstance8;
+        private static global::IRobotComm.Proxy.RemoteControlType _cachedProxyRemoteControlType;
 
-        private static global::IRobotComm.RemoteControlType _cachedInstance7;
+        private static global::IRobotComm.RemoteControlType _cachedRemoteControlType;
 
-        private static global::IRobotComm.Proxy.ChargingType _cachedInstance10;
+        private static global::IRobotComm.Proxy.ChargingType _cachedProxyChargingType;
 
-        private static global::IRobotComm.ChargingType _cachedInstance9;
+        private static global::IRobotComm.ChargingType _cachedChargingType;
 
-        private static global::IRobotComm.Proxy.ButtonsType _cachedInstance12;
+        private static global::IRobotComm.Proxy.ButtonsType _cachedProxyButtonsType;
 
-        private static global::IRobotComm.ButtonsType _cachedInstance11;
+        private static global::IRobotComm.ButtonsType _cachedButtonsType;
 
-        private static global::IRobotComm.Proxy.FaultType _cachedInstance14;
+        private static global::IRobotComm.Proxy.FaultType _cachedProxyFaultType;
 
-        private static global::IRobotComm.FaultType _cachedInstance13;
+        private static global::IRobotComm.FaultType _cachedFaultType;
         
         /// <summary>
         /// The caches are filled before Register runs. A transform can be invoked as soon as it is
@@ -65,22 +61,22 @@ namespace Dss.Transforms.TransformIRobotComm
         {
             // These instances are created once and shared by every conversion for the life of the
             // process. Any caller that changes one changes it for all later callers.
-            _cachedInstance0 = new global::IRobotComm.Proxy.TemperatureTypeRequest();
-            _cachedInstance = new global::IRobotComm.TemperatureTypeRequest();
-            _cachedInstance2 = new global::IRobotComm.Proxy.PowerTypeRequest();
-            _cachedInstance1 = new global::IRobotComm.PowerTypeRequest();
-            _cachedInstance4 = new global::IRobotComm.Proxy.ObstackleAheadTypeRequest();
-            _cachedInstance3 = new global::IRobotComm.ObstackleAheadTypeRequest();
-            _cachedInstance6 = new global::IRobotComm.Proxy.CliffDetailTypeRequest();
-            _cachedInstance5 = new global::IRobotComm.CliffDetailTypeRequest();
-            _cachedInstance8 = new global::IRobotComm.Proxy.RemoteControlType();
-            _cachedInstance7 = new global::IRobotComm.RemoteControlType();
-            _cachedInstance10 = new global::IRobotComm.Proxy.ChargingType();
-            _cachedInstance9 = new global::IRobotComm.ChargingType();
-            _cachedInstance12 = new global::IRobotComm.Proxy.ButtonsType();
-            _cachedInstance11 = new global::IRobotComm.ButtonsType();
-            _cachedInstance14 = new global::IRobotComm.Proxy.FaultType();
-            _cachedInstance13 = new global::IRobotComm.FaultType();
+            _cachedProxyTemperatureTypeRequest = new global::IRobotComm.Proxy.TemperatureTypeRequest();
+            _cachedTemperatureTypeRequest = new global::IRobotComm.TemperatureTypeRequest();
+            _cachedProxyPowerTypeRequest = new global::IRobotComm.Proxy.PowerTypeRequest();
+            _cachedPowerTypeRequest = new global::IRobotComm.PowerTypeRequest();
+            _cachedProxyObstackleAheadTypeRequest = new global::IRobotComm.Proxy.ObstackleAheadTypeRequest();
+            _cachedObstackleAheadTypeRequest = new global::IRobotComm.ObstackleAheadTypeRequest();
+            _cachedProxyCliffDetailTypeRequest = new global::IRobotComm.Proxy.CliffDetailTypeRequest();
+            _cachedCliffDetailTypeRequest = new global::IRobotComm.CliffDetailTypeRequest();
+            _cachedProxyRemoteControlType = new global::IRobotComm.Proxy.RemoteControlType();
+            _cachedRemoteControlType = new global::IRobotComm.RemoteControlType();
+            _cachedProxyChargingType = new global::IRobotComm.Proxy.ChargingType();
+            _cachedChargingType = new global::IRobotComm.ChargingType();
+            _cachedProxyButtonsType = new global::IRobotComm.Proxy.ButtonsType();
+            _cachedButtonsType = new global::IRobotComm.ButtonsType();
+            _cachedProxyFaultType = new global::IRobotComm.Proxy.FaultType();
+            _cachedFaultType = new global::IRobotComm.FaultType();
             Register();
         }
 
@@ -198,7 +194,7 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_Proxy_TemperatureTypeRequest_TO_IRobotComm_TemperatureTypeRequest(object transformFrom)
         {
-            return _cachedInstance;
+            return _cachedTemperatureTypeRequest;
         }
         
         /// <summary>
@@ -206,7 +202,7 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_TemperatureTypeRequest_TO_IRobotComm_Proxy_TemperatureTypeRequest(object transformFrom)
         {
-            return _cachedInstance0;
+            return _cachedProxyTemperatureTypeRequest;
         }
         
         /// <summary>
@@ -235,12 +231,12 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_Proxy_PowerTypeRequest_TO_IRobotComm_PowerTypeRequest(object transformFrom)
         {
-            return _cachedInstance1;
+            return _cachedPowerTypeRequest;
         }
         
         public static object IRobotComm_PowerTypeRequest_TO_IRobotComm_Proxy_PowerTypeRequest(object transformFrom)
         {
-            return _cachedInstance2;
+            return _cachedProxyPowerTypeRequest;
         }
         
         /// <summary>
@@ -283,12 +279,12 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_Proxy_ObstackleAheadTypeRequest_TO_IRobotComm_ObstackleAheadTypeRequest(object transformFrom)
         {
-            return _cachedInstance3;
+            return _cachedObstackleAheadTypeRequest;
         }
         
         public static object IRobotComm_ObstackleAheadTypeRequest_TO_IRobotComm_Proxy_ObstackleAheadTypeRequest(object transformFrom)
         {
-            return _cachedInstance4;
+            return _cachedProxyObstackleAheadTypeRequest;
         }
         
         /// <summary>
@@ -317,12 +313,12 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_Proxy_CliffDetailTypeRequest_TO_IRobotComm_CliffDetailTypeRequest(object transformFrom)
         {
-            return _cachedInstance5;
+            return _cachedCliffDetailTypeRequest;
         }
         
         public static object IRobotComm_CliffDetailTypeRequest_TO_IRobotComm_Proxy_CliffDetailTypeRequest(object transformFrom)
         {
-            return _cachedInstance6;
+            return _cachedProxyCliffDetailTypeRequest;
         }
         
         /// <summary>
@@ -381,12 +377,12 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_Proxy_RemoteControlType_TO_IRobotComm_RemoteControlType(object transformFrom)
         {
-            return _cachedInstance7;
+            return _cachedRemoteControlType;
         }
         
         public static object IRobotComm_RemoteControlType_TO_IRobotComm_Proxy_RemoteControlType(object transformFrom)
         {
-            return _cachedInstance8;
+            return _cachedProxyRemoteControlType;
         }
         
         /// <summary>
@@ -394,12 +390,12 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_Proxy_ChargingType_TO_IRobotComm_ChargingType(object transformFrom)
         {
-            return _cachedInstance9;
+            return _cachedChargingType;
         }
         
         public static object IRobotComm_ChargingType_TO_IRobotComm_Proxy_ChargingType(object transformFrom)
         {
-            return _cachedInstance10;
+            return _cachedProxyChargingType;
         }
         
         /// <summary>
@@ -407,12 +403,12 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_Proxy_ButtonsType_TO_IRobotComm_ButtonsType(object transformFrom)
         {
-            return _cachedInstance11;
+            return _cachedButtonsType;
         }
         
         public static object IRobotComm_ButtonsType_TO_IRobotComm_Proxy_ButtonsType(object transformFrom)
         {
-            return _cachedInstance12;
+            return _cachedProxyButtonsType;
         }
         
         /// <summary>
@@ -420,12 +416,12 @@ namespace Dss.Transforms.TransformIRobotComm
         /// </summary>
         public static object IRobotComm_Proxy_FaultType_TO_IRobotComm_FaultType(object transformFrom)
         {
-            return _cachedInstance13;
+            return _cachedFaultType;
         }
         
         public static object IRobotComm_FaultType_TO_IRobotComm_Proxy_FaultType(object transformFrom)
         {
-            return _cachedInstance14;
+            return _cachedProxyFaultType;
         }
         
         /// <summary>

@@ -942,7 +942,7 @@ namespace Dss.Transforms.TransformLocalization
         ///    - Localization.StopPathfindingType to Proxy.StopPathfindingType
         ///  Using cached instance to cover the blittable conversion.
         ///</summary>///
-        static private @Proxy.StopPathfindingType _cachedInstance0 = new @Proxy.StopPathfindingType();
+        static private @Proxy.StopPathfindingType _cachedProxyStopPathfindingType = new @Proxy.StopPathfindingType();
         /// <summary>
         /// Every call returns the one shared Localization.StopPathfindingType instance, and the
         /// input is ignored. Anything that changes the returned object changes it for every later
@@ -951,7 +951,7 @@ namespace Dss.Transforms.TransformLocalization
         static public object Localization_Proxy_StopPathfindingType_TO_Localization_StopPathfindingType(object transformFrom)
         {
             // As long the instance is never modified by a Before/After subscriber, the same instance could be returned for each transform
-            return _cachedInstance; 
+            return _cachedStopPathfindingType; 
         }
     
         /// <summary>
@@ -960,17 +960,14 @@ namespace Dss.Transforms.TransformLocalization
         ///    - Localization.StopPathfindingType to Proxy.StopPathfindingType
         ///  Using cached instance to cover the blittable conversion.
         ///</summary>///
-        static private @this.StopPathfindingType _cachedInstance = new @this.StopPathfindingType();
+        static private @this.StopPathfindingType _cachedStopPathfindingType = new @this.StopPathfindingType();
         /// <summary>
-        /// Returns the single shared Proxy.StopPathfindingType instance whatever is passed in. The
-        /// field names are crossed: this method returns _cachedInstance0 and the reverse method
-        /// returns _cachedInstance. Keep each field's declared type matching the direction it
-        /// serves.
+        /// Returns the single shared Proxy.StopPathfindingType instance whatever is passed in.
         /// </summary>
         static public object Localization_StopPathfindingType_TO_Localization_Proxy_StopPathfindingType(object transformFrom)
         {
             // As long the instance is never modified by a Before/After subscriber, the same instance could be returned for each transform
-            return _cachedInstance0; 
+            return _cachedProxyStopPathfindingType; 
         }
     
         /// <summary>

@@ -15,13 +15,13 @@ namespace Dss.Transforms.TransformMainService
         /// The one proxy-side RobotCommand returned by every source-to-proxy RobotCommand
         /// conversion. It is created once and never replaced.
         /// </summary>
-        private static global::MainService.Proxy.RobotCommand _cachedInstance0;
+        private static global::MainService.Proxy.RobotCommand _cachedProxyRobotCommand;
         
         /// <summary>
         /// The one service-side RobotCommand returned by every proxy-to-service RobotCommand
         /// conversion. It is created once and never replaced.
         /// </summary>
-        private static global::MainService.RobotCommand _cachedInstance;
+        private static global::MainService.RobotCommand _cachedRobotCommand;
         
         /// <summary>
         /// The static constructor runs once per AppDomain, before the first use of this class. It
@@ -30,8 +30,8 @@ namespace Dss.Transforms.TransformMainService
         /// </summary>
         static Transforms()
         {
-            _cachedInstance0 = new global::MainService.Proxy.RobotCommand();
-            _cachedInstance = new global::MainService.RobotCommand();
+            _cachedProxyRobotCommand = new global::MainService.Proxy.RobotCommand();
+            _cachedRobotCommand = new global::MainService.RobotCommand();
             // Registration happens here as well as through the public Register method. A second
             // call to Register would add the same six type mappings again.
             Register();
@@ -438,7 +438,7 @@ namespace Dss.Transforms.TransformMainService
             // The input is ignored and every call returns the same object built in the static
             // constructor, so all callers share one RobotCommand instance. Any change made to the
             // returned object is seen by every later caller of this transform.
-            return _cachedInstance;
+            return _cachedRobotCommand;
         }
         
         /// <summary>
@@ -449,7 +449,7 @@ namespace Dss.Transforms.TransformMainService
         {
             // Like the opposite direction, this ignores the input and always hands back the single
             // proxy RobotCommand created once in the static constructor, shared by every caller.
-            return _cachedInstance0;
+            return _cachedProxyRobotCommand;
         }
     }
 }
