@@ -27,18 +27,18 @@ namespace Drive.Proxy
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.LookupResponse,W3C.Soap.Fault> DsspDefaultLookup()
         {
-            Microsoft.Dss.ServiceModel.Dssp.LookupRequestType body_ = new Microsoft.Dss.ServiceModel.Dssp.LookupRequestType();
-            Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup op = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup(body_);
+            Microsoft.Dss.ServiceModel.Dssp.LookupRequestType body = new Microsoft.Dss.ServiceModel.Dssp.LookupRequestType();
+            Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup op = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice DsspDefaultLookup(out Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup operation)
         {
-            Microsoft.Dss.ServiceModel.Dssp.LookupRequestType body_ = new Microsoft.Dss.ServiceModel.Dssp.LookupRequestType();
-            operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup(body_);
+            Microsoft.Dss.ServiceModel.Dssp.LookupRequestType body = new Microsoft.Dss.ServiceModel.Dssp.LookupRequestType();
+            operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.LookupResponse,W3C.Soap.Fault> DsspDefaultLookup(Microsoft.Dss.ServiceModel.Dssp.LookupRequestType body)
@@ -60,23 +60,23 @@ namespace Drive.Proxy
             }
             operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultDropResponseType,W3C.Soap.Fault> DsspDefaultDrop()
         {
-            Microsoft.Dss.ServiceModel.Dssp.DropRequestType body_ = new Microsoft.Dss.ServiceModel.Dssp.DropRequestType();
-            Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop op = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop(body_);
+            Microsoft.Dss.ServiceModel.Dssp.DropRequestType body = new Microsoft.Dss.ServiceModel.Dssp.DropRequestType();
+            Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop op = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice DsspDefaultDrop(out Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop operation)
         {
-            Microsoft.Dss.ServiceModel.Dssp.DropRequestType body_ = new Microsoft.Dss.ServiceModel.Dssp.DropRequestType();
-            operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop(body_);
+            Microsoft.Dss.ServiceModel.Dssp.DropRequestType body = new Microsoft.Dss.ServiceModel.Dssp.DropRequestType();
+            operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultDropResponseType,W3C.Soap.Fault> DsspDefaultDrop(Microsoft.Dss.ServiceModel.Dssp.DropRequestType body)
@@ -98,23 +98,23 @@ namespace Drive.Proxy
             }
             operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<DriveState,W3C.Soap.Fault> Get()
         {
-            Microsoft.Dss.ServiceModel.Dssp.GetRequestType body_ = new Microsoft.Dss.ServiceModel.Dssp.GetRequestType();
-            Get op = new Get(body_);
+            Microsoft.Dss.ServiceModel.Dssp.GetRequestType body = new Microsoft.Dss.ServiceModel.Dssp.GetRequestType();
+            Get op = new Get(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice Get(out Get operation)
         {
-            Microsoft.Dss.ServiceModel.Dssp.GetRequestType body_ = new Microsoft.Dss.ServiceModel.Dssp.GetRequestType();
-            operation = new Get(body_);
+            Microsoft.Dss.ServiceModel.Dssp.GetRequestType body = new Microsoft.Dss.ServiceModel.Dssp.GetRequestType();
+            operation = new Get(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<DriveState,W3C.Soap.Fault> Get(Microsoft.Dss.ServiceModel.Dssp.GetRequestType body)
@@ -136,23 +136,23 @@ namespace Drive.Proxy
             }
             operation = new Get(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultSubmitResponseType,W3C.Soap.Fault> Iterate()
         {
-            Drive.Proxy.FinishedRequestType body_ = new Drive.Proxy.FinishedRequestType();
-            Iterate op = new Iterate(body_);
+            Drive.Proxy.FinishedRequestType body = new Drive.Proxy.FinishedRequestType();
+            Iterate op = new Iterate(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice Iterate(out Iterate operation)
         {
-            Drive.Proxy.FinishedRequestType body_ = new Drive.Proxy.FinishedRequestType();
-            operation = new Iterate(body_);
+            Drive.Proxy.FinishedRequestType body = new Drive.Proxy.FinishedRequestType();
+            operation = new Iterate(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultSubmitResponseType,W3C.Soap.Fault> Iterate(Drive.Proxy.FinishedRequestType body)
@@ -174,23 +174,23 @@ namespace Drive.Proxy
             }
             operation = new Iterate(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultSubmitResponseType,W3C.Soap.Fault> Finished()
         {
-            Drive.Proxy.FinishedRequestType body_ = new Drive.Proxy.FinishedRequestType();
-            Finished op = new Finished(body_);
+            Drive.Proxy.FinishedRequestType body = new Drive.Proxy.FinishedRequestType();
+            Finished op = new Finished(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice Finished(out Finished operation)
         {
-            Drive.Proxy.FinishedRequestType body_ = new Drive.Proxy.FinishedRequestType();
-            operation = new Finished(body_);
+            Drive.Proxy.FinishedRequestType body = new Drive.Proxy.FinishedRequestType();
+            operation = new Finished(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultSubmitResponseType,W3C.Soap.Fault> Finished(Drive.Proxy.FinishedRequestType body)
@@ -212,23 +212,23 @@ namespace Drive.Proxy
             }
             operation = new Finished(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultSubmitResponseType,W3C.Soap.Fault> Stop()
         {
-            Drive.Proxy.StopRequestType body_ = new Drive.Proxy.StopRequestType();
-            Stop op = new Stop(body_);
+            Drive.Proxy.StopRequestType body = new Drive.Proxy.StopRequestType();
+            Stop op = new Stop(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice Stop(out Stop operation)
         {
-            Drive.Proxy.StopRequestType body_ = new Drive.Proxy.StopRequestType();
-            operation = new Stop(body_);
+            Drive.Proxy.StopRequestType body = new Drive.Proxy.StopRequestType();
+            operation = new Stop(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultSubmitResponseType,W3C.Soap.Fault> Stop(Drive.Proxy.StopRequestType body)
@@ -250,23 +250,23 @@ namespace Drive.Proxy
             }
             operation = new Stop(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> Turn(int direction, double power)
         {
-            Drive.Proxy.TurnRequestType body_ = new Drive.Proxy.TurnRequestType(direction, power);
-            Turn op = new Turn(body_);
+            Drive.Proxy.TurnRequestType body = new Drive.Proxy.TurnRequestType(direction, power);
+            Turn op = new Turn(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice Turn(int direction, double power, out Turn operation)
         {
-            Drive.Proxy.TurnRequestType body_ = new Drive.Proxy.TurnRequestType(direction, power);
-            operation = new Turn(body_);
+            Drive.Proxy.TurnRequestType body = new Drive.Proxy.TurnRequestType(direction, power);
+            operation = new Turn(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> Turn(Drive.Proxy.TurnRequestType body)
@@ -288,23 +288,23 @@ namespace Drive.Proxy
             }
             operation = new Turn(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> Straight(int direction, double power)
         {
-            Drive.Proxy.StraightRequestType body_ = new Drive.Proxy.StraightRequestType(direction, power);
-            Straight op = new Straight(body_);
+            Drive.Proxy.StraightRequestType body = new Drive.Proxy.StraightRequestType(direction, power);
+            Straight op = new Straight(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice Straight(int direction, double power, out Straight operation)
         {
-            Drive.Proxy.StraightRequestType body_ = new Drive.Proxy.StraightRequestType(direction, power);
-            operation = new Straight(body_);
+            Drive.Proxy.StraightRequestType body = new Drive.Proxy.StraightRequestType(direction, power);
+            operation = new Straight(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> Straight(Drive.Proxy.StraightRequestType body)
@@ -326,23 +326,23 @@ namespace Drive.Proxy
             }
             operation = new Straight(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultSubmitResponseType,W3C.Soap.Fault> Backup()
         {
-            Drive.Proxy.BackupType body_ = new Drive.Proxy.BackupType();
-            Backup op = new Backup(body_);
+            Drive.Proxy.BackupType body = new Drive.Proxy.BackupType();
+            Backup op = new Backup(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice Backup(out Backup operation)
         {
-            Drive.Proxy.BackupType body_ = new Drive.Proxy.BackupType();
-            operation = new Backup(body_);
+            Drive.Proxy.BackupType body = new Drive.Proxy.BackupType();
+            operation = new Backup(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultSubmitResponseType,W3C.Soap.Fault> Backup(Drive.Proxy.BackupType body)
@@ -364,23 +364,23 @@ namespace Drive.Proxy
             }
             operation = new Backup(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> Pathfind(double power, Drive.Proxy.Position location, double orientation, Drive.Proxy.Goal destination, System.Collections.Generic.List<Drive.Proxy.Obstackle> obstackles, System.Collections.Generic.List<Drive.Proxy.Wall> walls)
         {
-            Drive.Proxy.PathfindRequestType body_ = new Drive.Proxy.PathfindRequestType(power, location, orientation, destination, obstackles, walls);
-            Pathfind op = new Pathfind(body_);
+            Drive.Proxy.PathfindRequestType body = new Drive.Proxy.PathfindRequestType(power, location, orientation, destination, obstackles, walls);
+            Pathfind op = new Pathfind(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice Pathfind(double power, Drive.Proxy.Position location, double orientation, Drive.Proxy.Goal destination, System.Collections.Generic.List<Drive.Proxy.Obstackle> obstackles, System.Collections.Generic.List<Drive.Proxy.Wall> walls, out Pathfind operation)
         {
-            Drive.Proxy.PathfindRequestType body_ = new Drive.Proxy.PathfindRequestType(power, location, orientation, destination, obstackles, walls);
-            operation = new Pathfind(body_);
+            Drive.Proxy.PathfindRequestType body = new Drive.Proxy.PathfindRequestType(power, location, orientation, destination, obstackles, walls);
+            operation = new Pathfind(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> Pathfind(Drive.Proxy.PathfindRequestType body)
@@ -402,23 +402,23 @@ namespace Drive.Proxy
             }
             operation = new Pathfind(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> PathfindAddObstackle(Drive.Proxy.Obstackle obst)
         {
-            Drive.Proxy.PathfindAddObstackleType body_ = new Drive.Proxy.PathfindAddObstackleType(obst);
-            PathfindAddObstackle op = new PathfindAddObstackle(body_);
+            Drive.Proxy.PathfindAddObstackleType body = new Drive.Proxy.PathfindAddObstackleType(obst);
+            PathfindAddObstackle op = new PathfindAddObstackle(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice PathfindAddObstackle(Drive.Proxy.Obstackle obst, out PathfindAddObstackle operation)
         {
-            Drive.Proxy.PathfindAddObstackleType body_ = new Drive.Proxy.PathfindAddObstackleType(obst);
-            operation = new PathfindAddObstackle(body_);
+            Drive.Proxy.PathfindAddObstackleType body = new Drive.Proxy.PathfindAddObstackleType(obst);
+            operation = new PathfindAddObstackle(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> PathfindAddObstackle(Drive.Proxy.PathfindAddObstackleType body)
@@ -440,23 +440,23 @@ namespace Drive.Proxy
             }
             operation = new PathfindAddObstackle(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> PathfindAddWall(Drive.Proxy.Wall obst)
         {
-            Drive.Proxy.PathfindAddWallType body_ = new Drive.Proxy.PathfindAddWallType(obst);
-            PathfindAddWall op = new PathfindAddWall(body_);
+            Drive.Proxy.PathfindAddWallType body = new Drive.Proxy.PathfindAddWallType(obst);
+            PathfindAddWall op = new PathfindAddWall(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice PathfindAddWall(Drive.Proxy.Wall obst, out PathfindAddWall operation)
         {
-            Drive.Proxy.PathfindAddWallType body_ = new Drive.Proxy.PathfindAddWallType(obst);
-            operation = new PathfindAddWall(body_);
+            Drive.Proxy.PathfindAddWallType body = new Drive.Proxy.PathfindAddWallType(obst);
+            operation = new PathfindAddWall(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> PathfindAddWall(Drive.Proxy.PathfindAddWallType body)
@@ -478,23 +478,23 @@ namespace Drive.Proxy
             }
             operation = new PathfindAddWall(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> PathfindPosition(Drive.Proxy.Position location, double orientation)
         {
-            Drive.Proxy.PathfindPositionType body_ = new Drive.Proxy.PathfindPositionType(location, orientation);
-            PathfindPosition op = new PathfindPosition(body_);
+            Drive.Proxy.PathfindPositionType body = new Drive.Proxy.PathfindPositionType(location, orientation);
+            PathfindPosition op = new PathfindPosition(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice PathfindPosition(Drive.Proxy.Position location, double orientation, out PathfindPosition operation)
         {
-            Drive.Proxy.PathfindPositionType body_ = new Drive.Proxy.PathfindPositionType(location, orientation);
-            operation = new PathfindPosition(body_);
+            Drive.Proxy.PathfindPositionType body = new Drive.Proxy.PathfindPositionType(location, orientation);
+            operation = new PathfindPosition(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> PathfindPosition(Drive.Proxy.PathfindPositionType body)
@@ -516,23 +516,23 @@ namespace Drive.Proxy
             }
             operation = new PathfindPosition(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> ContinuePathfind()
         {
-            Drive.Proxy.PathfindGoalType body_ = new Drive.Proxy.PathfindGoalType();
-            ContinuePathfind op = new ContinuePathfind(body_);
+            Drive.Proxy.PathfindGoalType body = new Drive.Proxy.PathfindGoalType();
+            ContinuePathfind op = new ContinuePathfind(body);
             this.Post(op);
             return op.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.Choice ContinuePathfind(out ContinuePathfind operation)
         {
-            Drive.Proxy.PathfindGoalType body_ = new Drive.Proxy.PathfindGoalType();
-            operation = new ContinuePathfind(body_);
+            Drive.Proxy.PathfindGoalType body = new Drive.Proxy.PathfindGoalType();
+            operation = new ContinuePathfind(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultInsertResponseType,W3C.Soap.Fault> ContinuePathfind(Drive.Proxy.PathfindGoalType body)
@@ -554,7 +554,7 @@ namespace Drive.Proxy
             }
             operation = new ContinuePathfind(body);
             this.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
     }
 }

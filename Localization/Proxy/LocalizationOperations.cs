@@ -33,7 +33,7 @@ namespace Localization.Proxy {
             Microsoft.Dss.ServiceModel.Dssp.LookupRequestType body = new Microsoft.Dss.ServiceModel.Dssp.LookupRequestType();
             operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -55,7 +55,7 @@ namespace Localization.Proxy {
             }
             operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultLookup(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultDropResponseType, W3C.Soap.Fault> DsspDefaultDrop() {
@@ -69,7 +69,7 @@ namespace Localization.Proxy {
             Microsoft.Dss.ServiceModel.Dssp.DropRequestType body = new Microsoft.Dss.ServiceModel.Dssp.DropRequestType();
             operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultDropResponseType, W3C.Soap.Fault> DsspDefaultDrop(Microsoft.Dss.ServiceModel.Dssp.DropRequestType body) {
@@ -87,7 +87,7 @@ namespace Localization.Proxy {
             }
             operation = new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -106,7 +106,7 @@ namespace Localization.Proxy {
             Microsoft.Dss.ServiceModel.Dssp.GetRequestType body = new Microsoft.Dss.ServiceModel.Dssp.GetRequestType();
             operation = new Get(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<LocalizationState, W3C.Soap.Fault> Get(Microsoft.Dss.ServiceModel.Dssp.GetRequestType body) {
@@ -124,7 +124,7 @@ namespace Localization.Proxy {
             }
             operation = new Get(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -143,7 +143,7 @@ namespace Localization.Proxy {
             RobotPositionType body = new RobotPositionType(orientation, a, x, y);
             operation = new RobotPositionNotifier(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -165,7 +165,7 @@ namespace Localization.Proxy {
             }
             operation = new RobotPositionNotifier(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -184,7 +184,7 @@ namespace Localization.Proxy {
             MapUpdateType body = new MapUpdateType(update);
             operation = new RobotPositionMainNotifier(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultUpdateResponseType, W3C.Soap.Fault> RobotPositionMainNotifier(MapUpdateType body) {
@@ -202,7 +202,7 @@ namespace Localization.Proxy {
             }
             operation = new RobotPositionMainNotifier(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -220,7 +220,7 @@ namespace Localization.Proxy {
             TransitionAheadType body = new TransitionAheadType();
             operation = new TransitionAheadNotifier(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultUpdateResponseType, W3C.Soap.Fault> TransitionAheadNotifier(TransitionAheadType body) {
@@ -238,7 +238,7 @@ namespace Localization.Proxy {
             }
             operation = new TransitionAheadNotifier(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -256,7 +256,7 @@ namespace Localization.Proxy {
             Position body = new Position(x, y);
             operation = new GotoPosition(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<CommandResponseType, W3C.Soap.Fault> GotoPosition(Position body) {
@@ -274,7 +274,7 @@ namespace Localization.Proxy {
             }
             operation = new GotoPosition(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -292,7 +292,7 @@ namespace Localization.Proxy {
             GotoNameType body = new GotoNameType(name);
             operation = new GotoName(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -314,7 +314,7 @@ namespace Localization.Proxy {
             }
             operation = new GotoName(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -332,7 +332,7 @@ namespace Localization.Proxy {
             StopPathfindingType body = new StopPathfindingType();
             operation = new StopPathfinding(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<CommandResponseType, W3C.Soap.Fault> StopPathfinding(StopPathfindingType body) {
@@ -350,7 +350,7 @@ namespace Localization.Proxy {
             }
             operation = new StopPathfinding(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -368,7 +368,7 @@ namespace Localization.Proxy {
             SetPositionType body = new SetPositionType(position);
             operation = new SetPosition(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         public virtual Microsoft.Ccr.Core.PortSet<CommandResponseType, W3C.Soap.Fault> SetPosition(SetPositionType body) {
@@ -386,7 +386,7 @@ namespace Localization.Proxy {
             }
             operation = new SetPosition(body);
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -423,7 +423,7 @@ namespace Localization.Proxy {
                 }
             }
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
         
         /// <summary>
@@ -460,7 +460,7 @@ namespace Localization.Proxy {
                 }
             }
             base.Post(operation);
-            return (Microsoft.Ccr.Core.Choice)operation.ResponsePort;
+            return operation.ResponsePort;
         }
     }
 }
