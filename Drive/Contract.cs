@@ -9,7 +9,7 @@ using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.ServiceModel.Dssp;
 
 using drive = Drive;
-using robotcomm = IRobotComm.Proxy;
+using irobotcomm = IRobotComm.Proxy;
 
 namespace Drive
 {
